@@ -1,0 +1,84 @@
+using System;
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Support.V4.App;
+using Android.Support.V7.Widget;
+using Android.Views;
+using Android.Widget;
+using static Zoonoses.ZoonosesObjects;
+
+namespace Zoonoses
+{
+    public class Tamilmonkeyindexfragment : Android.Support.V4.App.Fragment, Android.Views.View.IOnClickListener
+    {
+        private static View view;
+        public static Context context;
+        public static FragmentManager fm;
+
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+
+            fm = Activity.SupportFragmentManager;
+        }
+
+        public override void OnAttach(Context context)
+        {
+            base.OnAttach(context);
+            Tamilmonkeyindexfragment.context = context;
+        }
+
+        public override void OnDetach()
+        {
+            base.OnDetach();
+
+        }
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            view = inflater.Inflate(Resource.Layout.tamilmonkeykyasanurindex, container, false);
+
+            TextView monkeytextview = view.FindViewById<TextView>(Resource.Id.monkeykyasanurtext);
+            monkeytextview.SetOnClickListener(this);
+            ImageView backclick = view.FindViewById<ImageView>(Resource.Id.backbtn);
+            backclick.SetOnClickListener(this);
+            return view;
+        }
+
+        public void OnClick(View v)
+        {
+            switch (v.Id)
+            {
+
+                case Resource.Id.monkeykyasanurtext:
+                    {
+                        Fragment fragment1 = new Tamilmonkeykyasanurfragment();
+                        displaySelectedFragment(fragment1, "Tamilmonkeykyasanurfragment");
+                        break;
+                    }
+
+                case Resource.Id.backbtn:
+                    {
+
+                        onBackPressed();
+
+                        break;
+                    }
+            }
+        }
+
+        void displaySelectedFragment(Fragment fragment, string Tag)
+        {
+            FragmentTransaction transaction = fm.BeginTransaction();
+            transaction.Replace(Resource.Id.content_frame, fragment, Tag).AddToBackStack(null);
+            transaction.Commit();
+        }
+
+        public void onBackPressed()
+        {
+            Fragment fragment = new TamilHomeFragment();
+            displaySelectedFragment(fragment, "TamilHomeFragment");
+
+        }
+    }
+}

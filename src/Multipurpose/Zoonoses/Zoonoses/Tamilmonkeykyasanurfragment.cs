@@ -1,0 +1,294 @@
+using System;
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Support.V4.App;
+using Android.Support.V4.View;
+using Android.Support.V7.Widget;
+using Android.Views;
+using Android.Widget;
+
+
+namespace Zoonoses
+{
+
+    public class Tamilmonkeykyasanurfragment : Android.Support.V4.App.Fragment, TabHost.IOnTabChangeListener, ViewPager.IOnPageChangeListener, Android.Views.View.IOnClickListener
+    {
+
+        public static View view;
+        public static TabHost tabHost;
+        public static Context context;
+        public static int activeTab;
+        int CurrentTab;
+        public static FragmentManager fm;
+
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+
+            fm = Activity.SupportFragmentManager;
+        }
+
+        public void OnClick(View v)
+        {
+            switch (v.Id)
+            {
+
+                case Resource.Id.backbtn:
+                    {
+                        onBackPressed();
+
+                        break;
+                    }
+            }
+        }
+
+
+        //TabHost
+        public void OnTabChanged(string tabId)
+        {
+            TabHost tabHosty = (TabHost)view.FindViewById(Resource.Id.Tamilmonkeyfrag_tabHost);
+            for (int i = 0; i < tabHosty.TabWidget.ChildCount; i++)
+            {
+
+                View tabi = tabHosty.TabWidget.GetChildAt(i);
+                TextView tv = (TextView)tabi.FindViewById(Android.Resource.Id.Title);
+                Color color = Resources.GetColor(Resource.Drawable.network1);
+                tv.SetTextColor(color);
+
+            }
+            changeTabHost(tabId);
+
+        }
+
+        public void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels)
+        {
+        }
+
+        public void OnPageSelected(int position)
+        {
+        }
+
+        public void OnPageScrollStateChanged(int state)
+        {
+        }
+
+        public bool changeTabHost(string TabName)
+        {
+
+            String[] Tabs = { "வேறு பெயர்கள்", "நோய்க் காரணிகள்", "ஊட்டுயிரி", "நோய் பரவல்", "நோய் அறிகுறிகள்", "தடுப்பு" };
+
+            string activeTabName = Tabs[activeTab];
+
+
+            if (TabName == activeTabName)
+            {
+                return false;
+            }
+            else
+            {
+                LinearLayout approch = (LinearLayout)view.FindViewById(Resource.Id.other_names);
+                LinearLayout instmethod = (LinearLayout)view.FindViewById(Resource.Id.etiology);
+                LinearLayout dxmethod = (LinearLayout)view.FindViewById(Resource.Id.agent);
+                LinearLayout prlmethod = (LinearLayout)view.FindViewById(Resource.Id.transmisisonspread);
+                LinearLayout lsmethod = (LinearLayout)view.FindViewById(Resource.Id.sign);
+                LinearLayout ppmethod = (LinearLayout)view.FindViewById(Resource.Id.preventionandcontrol);
+                TabHost tHostem = (TabHost)view.FindViewById(Resource.Id.Tamilmonkeyfrag_tabHost);
+
+                switch (TabName)
+                {
+                    case "வேறு பெயர்கள்":
+
+                        activeTab = 0;
+
+                        approch.Visibility = ViewStates.Visible;
+                        instmethod.Visibility = ViewStates.Gone;
+                        dxmethod.Visibility = ViewStates.Gone;
+                        prlmethod.Visibility = ViewStates.Gone;
+                        lsmethod.Visibility = ViewStates.Gone;
+                        ppmethod.Visibility = ViewStates.Gone;
+
+
+                        CurrentTab = 0;
+                        break;
+                    case "நோய்க் காரணிகள்":
+
+                        activeTab = 1;
+
+                        approch.Visibility = ViewStates.Gone;
+                        instmethod.Visibility = ViewStates.Visible;
+                        dxmethod.Visibility = ViewStates.Gone;
+                        prlmethod.Visibility = ViewStates.Gone;
+                        lsmethod.Visibility = ViewStates.Gone;
+                        ppmethod.Visibility = ViewStates.Gone;
+
+                        CurrentTab = 1;
+
+                        break;
+                    case "ஊட்டுயிரி":
+
+                        activeTab = 2;
+
+                        approch.Visibility = ViewStates.Gone;
+                        instmethod.Visibility = ViewStates.Gone;
+                        dxmethod.Visibility = ViewStates.Visible;
+                        prlmethod.Visibility = ViewStates.Gone;
+                        lsmethod.Visibility = ViewStates.Gone;
+                        ppmethod.Visibility = ViewStates.Gone;
+
+                        CurrentTab = 2;
+                        break;
+
+                    case "நோய் பரவல்":
+
+                        activeTab = 3;
+
+                        approch.Visibility = ViewStates.Gone;
+                        instmethod.Visibility = ViewStates.Gone;
+                        dxmethod.Visibility = ViewStates.Gone;
+                        prlmethod.Visibility = ViewStates.Visible;
+                        lsmethod.Visibility = ViewStates.Gone;
+                        ppmethod.Visibility = ViewStates.Gone;
+
+
+                        CurrentTab = 3;
+
+                        break;
+
+                    case "நோய் அறிகுறிகள்":
+
+                        activeTab = 4;
+
+                        approch.Visibility = ViewStates.Gone;
+                        instmethod.Visibility = ViewStates.Gone;
+                        dxmethod.Visibility = ViewStates.Gone;
+                        prlmethod.Visibility = ViewStates.Gone;
+                        lsmethod.Visibility = ViewStates.Visible;
+                        ppmethod.Visibility = ViewStates.Gone;
+
+
+                        CurrentTab = 4;
+
+
+                        break;
+                    case "தடுப்பு":
+
+                        activeTab = 5;
+
+                        approch.Visibility = ViewStates.Gone;
+                        instmethod.Visibility = ViewStates.Gone;
+                        dxmethod.Visibility = ViewStates.Gone;
+                        prlmethod.Visibility = ViewStates.Gone;
+                        lsmethod.Visibility = ViewStates.Gone;
+                        ppmethod.Visibility = ViewStates.Visible;
+
+
+                        CurrentTab = 5;
+
+                        break;
+
+                }
+
+                View tabi = tHostem.TabWidget.GetChildAt(CurrentTab);
+
+                TextView tv = (TextView)tabi.FindViewById(Android.Resource.Id.Title);
+                Color color = Resources.GetColor(Resource.Drawable.network2);
+                tv.SetTextColor(color);
+
+                return true;
+            }
+
+        }
+
+        void displaySelectedFragment(Fragment fragment, string tag)
+        {
+            FragmentTransaction transaction = fm.BeginTransaction();
+            transaction.Replace(Resource.Id.content_frame, fragment, tag).AddToBackStack(null);
+            transaction.Commit();
+        }
+
+        public void onBackPressed()
+        {
+            Fragment fragment = new Tamilmonkeyindexfragment();
+            displaySelectedFragment(fragment, "Tamilmonkyindexfragment");
+
+        }
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            view = inflater.Inflate(Resource.Layout.Tamilmonkeykyasanur, container, false);
+
+            ImageView backclick = view.FindViewById<ImageView>(Resource.Id.backbtn);
+            backclick.SetOnClickListener(this);
+
+            TabHost tHost = (TabHost)view.FindViewById(Resource.Id.Tamilmonkeyfrag_tabHost);
+            tHost.Setup();
+            tHost.TabWidget.SetDividerDrawable(Resource.Drawable.customtabbg);
+            TabHost.TabSpec tabSpec;
+
+            tabSpec = tHost.NewTabSpec("வேறு பெயர்கள்");
+            tabSpec.SetContent(Resource.Id.other_names);
+            tabSpec.SetIndicator("வேறு பெயர்கள்");
+            tHost.AddTab(tabSpec);
+
+            tabSpec = tHost.NewTabSpec("நோய்க் காரணிகள்");
+            tabSpec.SetContent(Resource.Id.etiology);
+            tabSpec.SetIndicator("நோய்க் காரணிகள்");
+            tHost.AddTab(tabSpec);
+
+            tabSpec = tHost.NewTabSpec("ஊட்டுயிரி");
+            tabSpec.SetContent(Resource.Id.agent);
+            tabSpec.SetIndicator("ஊட்டுயிரி");
+            tHost.AddTab(tabSpec);
+
+            tabSpec = tHost.NewTabSpec("நோய் பரவல்");
+            tabSpec.SetContent(Resource.Id.transmisisonspread);
+            tabSpec.SetIndicator("நோய் பரவல்");
+            tHost.AddTab(tabSpec);
+
+            tabSpec = tHost.NewTabSpec("நோய் அறிகுறிகள்");
+            tabSpec.SetContent(Resource.Id.sign);
+            tabSpec.SetIndicator("நோய் அறிகுறிகள்");
+            tHost.AddTab(tabSpec);
+
+            tabSpec = tHost.NewTabSpec("தடுப்பு");
+            tabSpec.SetContent(Resource.Id.preventionandcontrol);
+            tabSpec.SetIndicator("தடுப்பு");
+            tHost.AddTab(tabSpec);
+
+            for (int i = 0; i < tHost.TabWidget.ChildCount; i++)
+            {
+
+                if (i == 0)
+                {
+                    View tabi = tHost.TabWidget.GetChildAt(CurrentTab);
+                    Color color = Resources.GetColor(Resource.Drawable.bg_textview);
+                    tabi.SetBackgroundColor(color);
+
+                    TextView tv = (TextView)tabi.FindViewById(Android.Resource.Id.Title);
+                    Color colortext = Resources.GetColor(Resource.Drawable.network2);
+                    tv.SetTextColor(colortext);
+                }
+                else
+                {
+                    View tabi = tHost.TabWidget.GetChildAt(i);
+                    Color color = Resources.GetColor(Resource.Drawable.bg_textview);
+                    tabi.SetBackgroundColor(color);
+
+                    TextView tv = (TextView)tabi.FindViewById(Android.Resource.Id.Title);
+                    Color color1 = Resources.GetColor(Resource.Drawable.network1);
+                    tv.SetTextColor(color1);
+                }
+                tHost.SetOnTabChangedListener(this);
+
+            }
+
+
+
+
+            return view;
+        }
+
+
+    }
+}

@@ -1,0 +1,102 @@
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using Android.Content;
+using Android.Support.V4.App;
+
+namespace Zoonoses
+{   
+    public class Tamildogindexfragment : Android.Support.V4.App.Fragment, View.IOnClickListener
+    {
+        private static View view;
+
+        public static Context context;
+        public static FragmentManager fm;
+
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            fm = Activity.SupportFragmentManager;
+
+
+        }
+
+        public override void OnAttach(Context context)
+        {
+            base.OnAttach(context);
+            Tamildogindexfragment.context = context;
+        }
+
+
+
+
+        public override void OnDetach()
+        {
+            base.OnDetach();
+        }
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            // Inflate the layout for this fragment
+            view = inflater.Inflate(Resource.Layout.tamildogindexfragment, container, false);
+            TextView Hydatidosis = (TextView)view.FindViewById(Resource.Id.tv_tamilhydatidosisname);
+            Hydatidosis.SetOnClickListener(this);
+
+            TextView Leptospirosis = (TextView)view.FindViewById(Resource.Id.tv_tamilleptospirosisname);
+            Leptospirosis.SetOnClickListener(this);
+
+            TextView Rabies = (TextView)view.FindViewById(Resource.Id.tv_tamilrabiesname);
+            Rabies.SetOnClickListener(this);
+
+            TextView Scabies = (TextView)view.FindViewById(Resource.Id.tv_tamilscabiesname);
+            Scabies.SetOnClickListener(this);
+
+            Android.Widget.ImageView revengeindex = (Android.Widget.ImageView)view.FindViewById(Resource.Id.imgrevengeindex);
+            revengeindex.SetOnClickListener(this);
+
+            return view;
+        }
+
+        public void OnClick(View v)
+        {
+            int id = v.Id;
+            switch (id)
+            {
+                case Resource.Id.tv_tamilhydatidosisname:
+                    Android.Support.V4.App.Fragment fragment = new Tamildoghydatidosisfragment();
+                    displaySelectedFragment(fragment, "Tamildoghydatidosisfragment");
+                    break;
+                case Resource.Id.tv_tamilleptospirosisname:
+                    Android.Support.V4.App.Fragment fragment1 = new Tamildogleptospirosisfragment();
+                    displaySelectedFragment(fragment1, "Tamildogleptospirosisfragment");
+                    break;
+                case Resource.Id.tv_tamilrabiesname:
+                    Android.Support.V4.App.Fragment fragment2 = new Tamildograbiesfragment();
+                    displaySelectedFragment(fragment2, "Tamildograbiesfragment");
+                    break;
+                case Resource.Id.tv_tamilscabiesname:
+                    Android.Support.V4.App.Fragment fragment3 = new Tamildogscabiesfragment();
+                    displaySelectedFragment(fragment3, "Tamildogscabiesfragment");
+                    break;
+                case Resource.Id.imgrevengeindex:
+                    onBackPressed();
+                    break;
+            }
+        }
+
+        private void displaySelectedFragment(Android.Support.V4.App.Fragment fragment,string Tag)
+        {
+            Android.Support.V4.App.FragmentTransaction Homefragtransaction = fm.BeginTransaction();
+            Homefragtransaction.Replace(Resource.Id.frame_container, fragment, Tag).AddToBackStack(null);
+            Homefragtransaction.Commit();
+        }
+        public void onBackPressed()
+        {
+            Android.Support.V4.App.Fragment fragment = new TamilHomeFragment();
+            displaySelectedFragment(fragment, "TamilHomeFragment");
+        }
+    }
+
+
+
+}
