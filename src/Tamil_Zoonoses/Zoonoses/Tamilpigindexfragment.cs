@@ -82,7 +82,7 @@ namespace Zoonoses
         {
 
             var fragmentTransaction = fm.BeginTransaction();
-            fragmentTransaction.Replace(Resource.Id.framelayout, fragment, Tag);
+            fragmentTransaction.Replace(Resource.Id.content_frame, fragment, Tag);
             fragmentTransaction.AddToBackStack(null);
             fragmentTransaction.Commit();
 

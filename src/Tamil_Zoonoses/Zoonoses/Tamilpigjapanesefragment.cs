@@ -208,7 +208,7 @@ namespace Zoonoses
         {
 
             var fragmentTransaction = fm.BeginTransaction();
-            fragmentTransaction.Replace(Resource.Id.framelayout, fragment, tag);
+            fragmentTransaction.Replace(Resource.Id.content_frame, fragment, tag);
             fragmentTransaction.AddToBackStack(null);
             fragmentTransaction.Commit();
 
@@ -340,7 +340,7 @@ namespace Zoonoses
                 Activity.RunOnUiThread(() =>
 
                     {
-                        if (page <= viewPager.Adapter.Count)
+                        if (page < viewPager.Adapter.Count - 1)
                         {
                             page++;
                         }

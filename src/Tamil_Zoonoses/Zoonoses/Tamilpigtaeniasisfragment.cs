@@ -175,7 +175,7 @@ namespace Zoonoses
         {
 
             var fragmentTransaction = fm.BeginTransaction();
-            fragmentTransaction.Replace(Resource.Id.framelayout, fragment, tag);
+            fragmentTransaction.Replace(Resource.Id.content_frame, fragment, tag);
             fragmentTransaction.AddToBackStack(null);
             fragmentTransaction.Commit();
 

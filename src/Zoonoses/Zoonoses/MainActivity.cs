@@ -25,7 +25,7 @@ using Java.Util;
 using Fragment = Android.Support.V4.App.Fragment;
 namespace Zoonoses
 {
-    [Activity(Label = "", Icon = "@drawable/AppIcon", Theme = "@style/AppTheme.NoActionBar")]
+    [Activity(Label = "", MainLauncher = true, Icon = "@drawable/AppIcon", Theme = "@style/AppTheme.NoActionBar")]
     public class MainActivity : AppCompatActivity, NavigationView.IOnNavigationItemSelectedListener, View.IOnClickListener
     {
         public static Android.Support.V4.App.FragmentManager fm;
@@ -88,7 +88,7 @@ namespace Zoonoses
                     Resources res = this.Resources;
                     DisplayMetrics dm = res.DisplayMetrics;
                     Android.Content.Res.Configuration conf = res.Configuration;
-                    if (LanguageCodevalue != null)
+                    if (LanguageCodevalue != null && previosFragmentName != null)
                     {
                         if (string.Equals(LanguageCodevalue, "ta") && !previosFragmentName.Contains("Tamil"))
                         {

@@ -160,7 +160,7 @@ namespace Zoonoses
         private void displaySelectedFragment(Android.Support.V4.App.Fragment fragment, string tag)
         {
             Android.Support.V4.App.FragmentTransaction Homefragtransaction = fm.BeginTransaction();
-            Homefragtransaction.Replace(Resource.Id.frame_container, fragment, tag).AddToBackStack(null);
+            Homefragtransaction.Replace(Resource.Id.content_frame, fragment, tag).AddToBackStack(null);
             Homefragtransaction.Commit();
         }
 

@@ -88,7 +88,7 @@ namespace Zoonoses
         private void displaySelectedFragment(Android.Support.V4.App.Fragment fragment,string Tag)
         {
             Android.Support.V4.App.FragmentTransaction Homefragtransaction = fm.BeginTransaction();
-            Homefragtransaction.Replace(Resource.Id.frame_container, fragment, Tag).AddToBackStack(null);
+            Homefragtransaction.Replace(Resource.Id.content_frame, fragment, Tag).AddToBackStack(null);
             Homefragtransaction.Commit();
         }
 

@@ -336,7 +336,7 @@ namespace Zoonoses
             int page = 0;
             Timer.Elapsed += (sender, args) => {
                 Activity.RunOnUiThread(() => {
-                    if (page <= viewPager.Adapter.Count)
+                    if (page < viewPager.Adapter.Count - 1)
                     {
                         page++;
                     }

@@ -196,7 +196,7 @@ namespace Zoonoses
 		private void displaySelectedFragment(Android.Support.V4.App.Fragment fragment, string tag)
 		{
 			Android.Support.V4.App.FragmentTransaction fragmentTransaction = Zoonoses.dograbiesfragment.fm.BeginTransaction();
-			fragmentTransaction.Replace(Resource.Id.fragmentframe, fragment).AddToBackStack(tag);
+			fragmentTransaction.Replace(Resource.Id.content_frame, fragment).AddToBackStack(tag);
 			fragmentTransaction.Commit();
 		}
 

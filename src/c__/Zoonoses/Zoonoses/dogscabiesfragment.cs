@@ -194,7 +194,7 @@ namespace Zoonoses
 		private void displaySelectedFragment(Android.Support.V4.App.Fragment fragment)
 		{
 			Android.Support.V4.App.FragmentTransaction fragmentTransaction = Zoonoses.dogscabiesfragment.fm.BeginTransaction();
-			fragmentTransaction.Replace(Resource.Id.fragmentframe, fragment).AddToBackStack(null);
+			fragmentTransaction.Replace(Resource.Id.content_frame, fragment).AddToBackStack(null);
 			fragmentTransaction.Commit();
 		}
 

@@ -89,7 +89,7 @@ namespace Zoonoses
         {
 
             var fragmentTransaction = fm.BeginTransaction();
-            fragmentTransaction.Replace(Resource.Id.zoonosesContainer, fragment, Tag).AddToBackStack(null);
+            fragmentTransaction.Replace(Resource.Id.content_frame, fragment, Tag).AddToBackStack(null);
             fragmentTransaction.Commit();
         }
 

@@ -196,7 +196,7 @@ namespace Zoonoses
         void displaySelectedFragment(Android.Support.V4.App.Fragment fragment)
         {
             var fragmentTransaction = fm.BeginTransaction();
-            fragmentTransaction.Replace(Resource.Id.zoonosesContainer, fragment).AddToBackStack(null);
+            fragmentTransaction.Replace(Resource.Id.content_frame, fragment).AddToBackStack(null);
             fragmentTransaction.Commit();
         }
         public void onBackPressed()

@@ -1,0 +1,6 @@
+namespace Zoonoses
+{
+    public static class ZoonosesObjects
+    {
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+
+using Android.Content;
+using Android.Support.V4.Content;
+using Android.Support.V4.View;
+using Android.Views;
+using Android.Widget;
+
+namespace Zoonoses
+{
+    public class dogViewPagerAdapter : PagerAdapter
+    {
+        Context context;
+        int[] images = { Resource.Drawable.dogslide1, Resource.Drawable.dogslide2, Resource.Drawable.dogslide3 };
+
+        public dogViewPagerAdapter(Context context)
+        {
+            this.context = context;
+        }
+
+        public override int Count
+        {
+            get { return images.Length; }
+        }
+
+        public override bool IsViewFromObject(View view, Java.Lang.Object @object)
+        {
+            return view == @object;
+        }
+
+        public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
+        {
+            ImageView imageView = new ImageView(context);
+            imageView.SetImageDrawable(ContextCompat.GetDrawable(context, images[position]));
+            container.AddView(imageView);
+            return imageView;
+        }
+
+        public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+            container.RemoveView((View)@object);
+        }
+    }
+}
