@@ -1,0 +1,27 @@
+using Android.Runtime;
+
+namespace Zoonoses.Tests;
+
+// The branches of MainActivity that the jobs rest on.
+public class RuleTests : Screens
+{
+    [Fact]
+    public void BackOnTheFirstScreenAndTheSettingsItemLeaveTheScreenAsItIs()
+    {
+        Device.Back();
+        Assert.Equal("HomeFragment", Page);
+        Open("setting");
+        Assert.Equal("HomeFragment", Page);
+        Assert.DoesNotContain("#nav_view", Device.Screen());
+    }
+
+    [Fact]
+    public void LanguageSwitchOnAScreenWithoutATagShowsThatLanguagesHome()
+    {
+        Open("pig");
+        Device.Tap("pigjapanese");
+        Device.Tap("cross");
+        Open("Tamil");
+        Assert.Equal(("ta", "TamilHomeFragment"), (Locale, Page));
+    }
+}
