@@ -12,7 +12,6 @@ namespace Android.Views
     public enum ViewStates
     {
         Visible,
-        Invisible,
         Gone
     }
 
@@ -62,7 +61,6 @@ namespace Android.Views
                 Id = Device.Resources.Reference(Attribute("id"));
             Label = Attribute("text") ?? Attribute("contentDescription");
             Gravity = Attribute("layout_gravity");
-            Visibility = Attribute("visibility") == "gone" ? ViewStates.Gone : ViewStates.Visible;
         }
 
         static Type Public(Type type) => type.IsPublic || type.IsNestedPublic ? type : Public(type.BaseType);
@@ -80,7 +78,6 @@ namespace Android.Views
     {
         public class LayoutParams : Java.Lang.Object
         {
-            public const int MatchParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)

@@ -38,7 +38,6 @@ namespace Android.Widget
     {
         public enum BufferType
         {
-            Normal,
             Spannable
         }
 
