@@ -126,15 +126,19 @@ namespace Android.Support.V4.App
         internal void Attach(FragmentActivity activity, Bundle savedInstanceState)
         {
             this.activity = activity;
-            foreach (var fragment in added.Concat(backStack.SelectMany(e => e.Operations.SelectMany(o => o.removed.Append(o.added)))).Distinct())
+            foreach (var fragment in added.Concat(backStack.SelectMany(e => e.Operations.SelectMany(o => o.removed.Append(o.added)))).Distinct().ToList())
                 if (fragment.Activity != null)
+                {
+                    fragment.View?.Parent?.RemoveView(fragment.View);
+                    fragment.View = null;
                     fragment.Attach(activity, savedInstanceState);
+                }
         }
 
         // After a recreated activity's OnCreate, the fragments it kept get their views in the new containers.
         internal void ShowViews()
         {
-            foreach (var fragment in added.Where(f => f.View?.Parent == null).ToList())
+            foreach (var fragment in added.Where(f => f.View == null).ToList())
                 Place(fragment);
         }
 
