@@ -47,8 +47,11 @@ public class JobTests : Screens
         Open("home");
         Open("Tamil");
         Assert.Equal(("ta", "TamilHomeFragment"), (Locale, Page));
+        Open("monkey");
+        Device.Tap("monkeykyasanurtext");
+        Device.Tap("backbtn");
         Open("English");
-        Assert.Equal(("en", "HomeFragment"), (Locale, Page));
+        Assert.Equal(("en", "monkeyindexfragment"), (Locale, Page));
     }
 
     [Fact]
@@ -147,7 +150,7 @@ public class JobTests : Screens
                 Assert.Equal(tabs[i] == tab, screen.Contains($"LinearLayout #rl_tab{i}b"));
             var colours = Regex.Matches(screen, "TextView #Title \"([^\"]+)\" color=(#\\w+)").ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
             Assert.Equal(tabs, colours.Keys);
-            Assert.Single(colours.Values.Distinct().Where(c => c != colours[tabs.First(t => t != tab)]));
+            Assert.Single(colours.Values.Distinct(), c => c != colours[tabs.First(t => t != tab)]);
             Assert.DoesNotContain(colours, c => c.Key != tab && c.Value == colours[tab]);
         }
     }

@@ -210,7 +210,7 @@ namespace Zoonoses
         public void onBackPressed()
         {
             Fragment fragment = new Tamilmonkeyindexfragment();
-            displaySelectedFragment(fragment, "Tamilmonkyindexfragment");
+            displaySelectedFragment(fragment, "Tamilmonkeyindexfragment");
 
         }
 
