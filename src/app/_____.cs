@@ -25,6 +25,7 @@ namespace Zoonoses
         int dotscount;
         ImageView[] dots;
         int CurrentTab;
+        Timer timer;
 
         public static FragmentManager fm;
       
@@ -280,11 +281,12 @@ namespace Zoonoses
 
 
 
+            activeTab = 0;
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
                 if (i == 0)
                 {
-                    View v = tabHost.TabWidget.GetChildAt(CurrentTab);
+                    View v = tabHost.TabWidget.GetChildAt(i);
                    
                    Android.Graphics.Color tcolor1 = this.Resources.GetColor(Resource.Color.tabbackgroundcolor);
                     v.SetBackgroundColor(tcolor1);
@@ -332,7 +334,7 @@ namespace Zoonoses
 
             viewPager.AddOnPageChangeListener(this);
 
-            Timer timer = new Timer();
+            timer = new Timer();
             timer.Interval = 1000;
             timer.Enabled = true;
             int page = 0;
@@ -353,6 +355,13 @@ namespace Zoonoses
             };
 
             return view;
+        }
+
+        public override void OnDestroyView()
+        {
+            base.OnDestroyView();
+            timer.Stop();
+            timer.Dispose();
         }
        
        

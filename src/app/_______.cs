@@ -253,11 +253,12 @@ namespace Zoonoses
 
 
 
+            activeTab = 0;
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
                 if (i == 0)
                 {
-                    View v = tabHost.TabWidget.GetChildAt(CurrentTab);
+                    View v = tabHost.TabWidget.GetChildAt(i);
                    
                    Android.Graphics.Color tcolor1 = this.Resources.GetColor(Resource.Color.tabbackgroundcolor);
                     v.SetBackgroundColor(tcolor1);

@@ -38,6 +38,10 @@ namespace Android.App
         {
         }
 
+        public bool IsFinishing { get; private set; }
+
+        public void Finish() => IsFinishing = true;
+
         // As on a device, the new instance is made once the current tap or key handler has returned.
         public void Recreate() => Device.Recreate(this);
 

@@ -64,6 +64,8 @@ namespace Android.Runtime
         {
             lock (UiThread)
             {
+                if (Current.IsFinishing)
+                    throw new InvalidOperationException("the app has closed");
                 action();
                 if (recreating != null)
                 {
@@ -104,6 +106,8 @@ namespace Android.Runtime
         {
             lock (UiThread)
             {
+                if (Current.IsFinishing)
+                    return $"{Current.GetType().Name} finished: the app has closed\n";
                 var text = new StringBuilder($"{Current.GetType().Name} ({Current.Resources.Configuration.Locale})");
                 if (Current is FragmentActivity activity)
                     foreach (var fragment in activity.SupportFragmentManager.Fragments.Where(f => f.IsVisible))

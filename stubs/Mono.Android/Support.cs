@@ -50,6 +50,10 @@ namespace Android.Support.V4.App
 
         public virtual Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
 
+        public virtual void OnDestroyView()
+        {
+        }
+
         internal void Attach(FragmentActivity activity, Bundle savedInstanceState)
         {
             Activity = activity;
@@ -129,8 +133,7 @@ namespace Android.Support.V4.App
             foreach (var fragment in added.Concat(backStack.SelectMany(e => e.Operations.SelectMany(o => o.removed.Append(o.added)))).Distinct().ToList())
                 if (fragment.Activity != null)
                 {
-                    fragment.View?.Parent?.RemoveView(fragment.View);
-                    fragment.View = null;
+                    DestroyView(fragment);
                     fragment.Attach(activity, savedInstanceState);
                 }
         }
@@ -187,8 +190,16 @@ namespace Android.Support.V4.App
         void Remove(Fragment fragment)
         {
             added.Remove(fragment);
-            fragment.View?.Parent?.RemoveView(fragment.View);
+            DestroyView(fragment);
+        }
+
+        static void DestroyView(Fragment fragment)
+        {
+            if (fragment.View == null)
+                return;
+            fragment.View.Parent?.RemoveView(fragment.View);
             fragment.View = null;
+            fragment.OnDestroyView();
         }
     }
 

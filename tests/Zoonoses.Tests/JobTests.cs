@@ -59,6 +59,7 @@ public class JobTests : Screens
     {
         Open("dog");
         Open("Tamil");
+        Open("Tamil"); // the language shown: the screen stays, once on the back stack
         Device.Tap("tv_tamilrabiesname");
         Device.Tap("imageViewback");
         Device.Back();
@@ -67,6 +68,9 @@ public class JobTests : Screens
         Assert.Equal(("ta", "Tamildogindexfragment"), (Locale, Page));
         Device.Back();
         Assert.Equal(("en", "dogindexfragment"), (Locale, Page));
+        Open("English"); // likewise
+        Device.Back();
+        Assert.Equal(("en", "HomeFragment"), (Locale, Page));
     }
 
     [Fact]
@@ -153,6 +157,35 @@ public class JobTests : Screens
             Assert.Single(colours.Values.Distinct(), c => c != colours[tabs.First(t => t != tab)]);
             Assert.DoesNotContain(colours, c => c.Key != tab && c.Value == colours[tab]);
         }
+        ReturnShowsTheFirstTab("ctuberculosisfragment", "cattle", "btnTuberculosisCattleView", "back_img");
+        ReturnShowsTheFirstTab("birdshistoplasmosisfragment", "birds", "HistoplasmosisButton", "back");
+        ReturnShowsTheFirstTab("dograbiesfragment", "dog", "btnRabiesDogView", "mainmenuback");
+        Open("Tamil");
+        ReturnShowsTheFirstTab("Tamilmonkeykyasanurfragment", "monkey", "monkeykyasanurtext", "backbtn");
+        ReturnShowsTheFirstTab("Tamilpigjapanesefragment", "pig", "TamiljapaneseTextView", "backarrowImageView");
+    }
+
+    // Each tab's title and its colour ("" where none was set), in order.
+    static List<(string title, string colour)> Titles() =>
+        Regex.Matches(Device.Screen(), "TextView #Title \"([^\"]+)\"(?: color=(#\\w+))?").Select(m => (m.Groups[1].Value, m.Groups[2].Value)).ToList();
+
+    // A disease page left on its last tab and shown again by the back key starts on its first tab, and the last tab
+    // can be taken once more; each time only that tab's title has the selected colour.
+    static void ReturnShowsTheFirstTab(string page, string animal, string item, string back)
+    {
+        Open(animal);
+        Device.Tap(item);
+        Assert.Equal(page, Page);
+        var selected = Titles()[0].colour;
+        void Shown(int tab) => Assert.Equal(Titles().Select((t, i) => i == tab), Titles().Select(t => t.colour == selected));
+        Shown(0);
+        Device.Tab(Titles()[^1].title);
+        Device.Tap(back);
+        Device.Back();
+        Assert.Equal(page, Page);
+        Shown(0);
+        Device.Tab(Titles()[^1].title);
+        Shown(Titles().Count - 1);
     }
 
     static (int slide, int dot) SlideShow()
@@ -187,12 +220,29 @@ public class JobTests : Screens
         Assert.Equal(seen.SkipLast(1).Order(), seen.SkipLast(1));
         Device.Page(1);
         Assert.Equal((2, 2), SlideShow());
+        ReturnRunsOneShow("cross");
 
         Open("Tamil");
+        ReturnRunsOneShow("backarrowImageView");
         Open("dog");
         Device.Tap("tv_tamilleptospirosisname");
         Assert.Equal((1, 1), SlideShow());
         Assert.True(Watch(3).Count > 1);
+        ReturnRunsOneShow("backimageview");
+        Open("English");
+        Assert.Equal("dogleptospirosisfragment", Page);
+        ReturnRunsOneShow("btnBack");
+    }
+
+    // A slide-show page left by its back icon and shown again by the back key runs one show, from the first slide.
+    static void ReturnRunsOneShow(string back)
+    {
+        var page = Page;
+        Device.Wait(1.2);
+        Device.Tap(back);
+        Device.Back();
+        Assert.Equal(page, Page);
+        Assert.Equal(new[] { 1, 2, 3, 1 }, Watch(5));
     }
 
     [Fact]

@@ -6,13 +6,13 @@ namespace Zoonoses.Tests;
 public class RuleTests : Screens
 {
     [Fact]
-    public void BackOnTheFirstScreenAndTheSettingsItemLeaveTheScreenAsItIs()
+    public void TheSettingsItemLeavesTheScreenAsItIsAndBackOnTheFirstScreenClosesTheApp()
     {
-        Device.Back();
-        Assert.Equal("HomeFragment", Page);
         Open("setting");
         Assert.Equal("HomeFragment", Page);
         Assert.DoesNotContain("#nav_view", Device.Screen());
+        Device.Back();
+        Assert.True(Device.Current.IsFinishing);
     }
 
     [Fact]

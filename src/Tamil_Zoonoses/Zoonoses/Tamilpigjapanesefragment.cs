@@ -30,6 +30,7 @@ namespace Zoonoses
         private ImageView[] dots;
 
         private int CurrentTab;
+        private System.Timers.Timer timer;
         public static Android.Support.V4.App.FragmentManager fm;
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -271,12 +272,13 @@ namespace Zoonoses
             tabHost.AddTab(tab6);
 
 
+            activeTab = 0;
             //background Colour
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
                 if (i == 0)
                 {
-                    View tab = tabHost.TabWidget.GetChildAt(CurrentTab);
+                    View tab = tabHost.TabWidget.GetChildAt(i);
                     var col = Resources.GetColor(Resource.Color.himClr);
                     tab.SetBackgroundColor(col);
 
@@ -328,7 +330,7 @@ namespace Zoonoses
 
             ////animating image slider
 
-            System.Timers.Timer timer = new System.Timers.Timer();
+            timer = new System.Timers.Timer();
             timer.Interval = 1000;
             timer.Enabled = true;
             int page = 0;
@@ -359,6 +361,13 @@ namespace Zoonoses
             return view;
 
 
+        }
+
+        public override void OnDestroyView()
+        {
+            base.OnDestroyView();
+            timer.Stop();
+            timer.Dispose();
         }
 
     }

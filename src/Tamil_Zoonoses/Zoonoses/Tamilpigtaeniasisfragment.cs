@@ -238,12 +238,13 @@ namespace Zoonoses
             tabHost.AddTab(tab6);
 
 
+            activeTab = 0;
             //background Colour
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
                 if (i == 0)
                 {
-                    View tab = tabHost.TabWidget.GetChildAt(CurrentTab);
+                    View tab = tabHost.TabWidget.GetChildAt(i);
                     var col = Resources.GetColor(Resource.Color.himClr);
                     tab.SetBackgroundColor(col);
 

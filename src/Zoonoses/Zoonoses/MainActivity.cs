@@ -108,6 +108,8 @@ namespace Zoonoses
                     else
                         fm.PopBackStack();
                 }
+                else
+                    Finish();
             }
         }
         public void displayPreviousFragment(string previousTag)
@@ -666,7 +668,8 @@ namespace Zoonoses
                             fragment = new Tamilmonkeyindexfragment();
                             fragmenttag = "Tamilmonkeyindexfragment";
                         }
-                        displaySelectedFragment(fragment, fragmenttag);
+                        if (!string.Equals(fragmenttag, CurrentTag))
+                            displaySelectedFragment(fragment, fragmenttag);
                     }
                     else
                     {
@@ -970,7 +973,8 @@ namespace Zoonoses
                             fragment = new monkeykyasanurfragment();
                             fragmenttag = "monkeykyasanurfragment";
                         }
-                        displaySelectedFragment(fragment, fragmenttag);
+                        if (!string.Equals(fragmenttag, CurrentTag))
+                            displaySelectedFragment(fragment, fragmenttag);
                     }
                     else
                     {

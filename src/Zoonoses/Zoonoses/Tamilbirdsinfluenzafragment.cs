@@ -227,12 +227,13 @@ namespace Zoonoses
             tabHost.AddTab(spec);
 
 
+            activeTab = 0;
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
 
                 if (i == 0)
                 {
-                    View tabView = tabHost.TabWidget.GetChildAt(CurrentTab);
+                    View tabView = tabHost.TabWidget.GetChildAt(i);
                     Color bgcolor = Resources.GetColor(Resource.Color.Duskywhite);
                     tabView.SetBackgroundColor(bgcolor);
                     TextView tabTextView = (TextView)tabView.FindViewById(Android.Resource.Id.Title);

@@ -30,6 +30,7 @@ namespace Zoonoses
         public static int activeTab;
 
         private int CurrentTab;
+        private System.Timers.Timer Timer;
 
         public static FragmentManager fm;
 
@@ -274,12 +275,13 @@ namespace Zoonoses
 
 
 
+            activeTab = 0;
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
 
                 if (i == 0)
                 {
-                    View tabView = tabHost.TabWidget.GetChildAt(CurrentTab);
+                    View tabView = tabHost.TabWidget.GetChildAt(i);
                     Android.Graphics.Color colorUnSelected = Resources.GetColor(Resource.Color.colorWhite);
                     tabView.SetBackgroundColor(colorUnSelected);
                     TextView tv = (TextView)tabView.FindViewById(Android.Resource.Id.Title);
@@ -327,7 +329,7 @@ namespace Zoonoses
             viewPager.AddOnPageChangeListener(this);
 
             var time_interval = 1000;
-            System.Timers.Timer Timer = new System.Timers.Timer();
+            Timer = new System.Timers.Timer();
             Timer.Interval = time_interval;//1 Second  
             Timer.Enabled = true;
 
@@ -352,6 +354,13 @@ namespace Zoonoses
 
 
             return view;
+        }
+
+        public override void OnDestroyView()
+        {
+            base.OnDestroyView();
+            Timer.Stop();
+            Timer.Dispose();
         }
     }
 }

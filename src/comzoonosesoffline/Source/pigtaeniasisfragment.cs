@@ -245,12 +245,13 @@ namespace Zoonoses
 
 
 
+            activeTab = 0;
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
 
                 if (i == 0)
                 {
-                    View tabView = tabHost.TabWidget.GetChildAt(CurrentTab);
+                    View tabView = tabHost.TabWidget.GetChildAt(i);
                     Android.Graphics.Color colorUnSelected = Resources.GetColor(Resource.Color.colorWhite);
                     tabView.SetBackgroundColor(colorUnSelected);
                     TextView tv = (TextView)tabView.FindViewById(Android.Resource.Id.Title);

@@ -255,12 +255,13 @@ namespace Zoonoses
             tabSpec.SetIndicator("தடுப்பு");
             tHost.AddTab(tabSpec);
 
+            activeTab = 0;
             for (int i = 0; i < tHost.TabWidget.ChildCount; i++)
             {
 
                 if (i == 0)
                 {
-                    View tabi = tHost.TabWidget.GetChildAt(CurrentTab);
+                    View tabi = tHost.TabWidget.GetChildAt(i);
                     Color color = Resources.GetColor(Resource.Drawable.bg_textview);
                     tabi.SetBackgroundColor(color);
 

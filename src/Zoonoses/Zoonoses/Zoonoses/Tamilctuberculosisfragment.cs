@@ -247,12 +247,13 @@ namespace Zoonoses
             spec1.SetIndicator("தடுப்பு");
             tabHost.AddTab(spec1);
 
+            activeTab = 0;
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
 
             	if (i == 0)
                 {
-                    var tabview = tabHost.TabWidget.GetChildAt(CurrentTab);
+                    var tabview = tabHost.TabWidget.GetChildAt(i);
                     Color colorBg = Resources.GetColor(Resource.Color.grey_high);
                     tabview.SetBackgroundColor(colorBg);
                     TextView tv1 = (TextView)tabview.FindViewById(Android.Resource.Id.Title);

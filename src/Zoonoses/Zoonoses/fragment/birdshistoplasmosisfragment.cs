@@ -203,11 +203,12 @@ namespace Zoonoses
             Synonyms.SetIndicator("Prevention");
             tabhost.AddTab(Synonyms);
 
+            activeTab = 0;
             for (int i = 0; i < tabhost.TabWidget.ChildCount; i++)
             {
                 if (i == 0)
                 {
-                    View getTabID = tabhost.TabWidget.GetChildAt(CurrentTab);
+                    View getTabID = tabhost.TabWidget.GetChildAt(i);
                     Android.Graphics.Color tint = Resources.GetColor(Resource.Color.TopbarBg);
                     getTabID.SetBackgroundColor(tint);
                     Android.Widget.TextView tv = getTabID.FindViewById<Android.Widget.TextView>(Android.Resource.Id.Title);

@@ -246,11 +246,12 @@ namespace Zoonoses
 			tabSpec.SetIndicator("Prevention");
 			tabHost1.AddTab(tabSpec);
 
+			activeTab = 0;
 			for (int i = 0; i < tabHost1.TabWidget.ChildCount; i++)
 			{
 				if (i == 0)
 				{
-					Android.Views.View tabview = tabHost1.TabWidget.GetChildAt(this.CurrentTab);
+					Android.Views.View tabview = tabHost1.TabWidget.GetChildAt(i);
 
 					Android.Graphics.Color background_color = base.Resources.GetColor(Resource.Color.background_too_light);
 

@@ -231,11 +231,12 @@ namespace Zoonoses
 
             activeTab = 0;
 
+            activeTab = 0;
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
                 if (i == 0)
                 {
-                    View va = tabHost.TabWidget.GetChildAt(CurrentTab);
+                    View va = tabHost.TabWidget.GetChildAt(i);
                     var ai = Resources.GetColor(Resource.Color.greenbg);
                     va.SetBackgroundColor(ai);
 

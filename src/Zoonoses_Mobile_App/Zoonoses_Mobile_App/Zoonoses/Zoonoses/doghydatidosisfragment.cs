@@ -217,11 +217,12 @@ namespace Zoonoses
             spec.SetIndicator("Prevention");
             tabHost.AddTab(spec);
 
+            activeTab = 0;
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
                 if (i == 0)
                 {
-                    View tabs = tabHost.TabWidget.GetChildAt(CurrentTab);
+                    View tabs = tabHost.TabWidget.GetChildAt(i);
                     Android.Graphics.Color bg = Resources.GetColor(Resource.Color.gray);
                     tabs.SetBackgroundColor(bg);
                     TextView tv = (TextView)tabs.FindViewById(Android.Resource.Id.Title);

@@ -26,6 +26,7 @@ namespace Zoonoses
         int dotscount;
         ImageView[] dots;
         int CurrentTab;
+        Timer timer;
 
 
         public static FragmentManager fm;
@@ -255,11 +256,12 @@ namespace Zoonoses
             spec.SetIndicator("Prevention");
             tabHost.AddTab(spec);
 
+            activeTab = 0;
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
                 if (i == 0)
                 {
-                    View tabs = tabHost.TabWidget.GetChildAt(CurrentTab);
+                    View tabs = tabHost.TabWidget.GetChildAt(i);
                     Color bg = Resources.GetColor(Resource.Color.gray);
                     tabs.SetBackgroundColor(bg);
                     TextView tv = (TextView)tabs.FindViewById(Android.Resource.Id.Title);
@@ -308,7 +310,7 @@ namespace Zoonoses
             viewPager.AddOnPageChangeListener(this);
 
 
-            Timer timer = new Timer();
+            timer = new Timer();
             timer.Interval = 1000;
             timer.Enabled = true;
             int page = 0;
@@ -333,6 +335,13 @@ namespace Zoonoses
 
             return view;
 
+        }
+
+        public override void OnDestroyView()
+        {
+            base.OnDestroyView();
+            timer.Stop();
+            timer.Dispose();
         }
 
     }

@@ -222,11 +222,12 @@ namespace Zoonoses
             tab.SetIndicator("Prevention");
             tabHost.AddTab(tab);
 
+            activeTab = 0;
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
                 if (i == 0)
                 {
-                    View v = tabHost.TabWidget.GetChildAt(CurrentTab);
+                    View v = tabHost.TabWidget.GetChildAt(i);
                     Color tcolor = Resources.GetColor(Resource.Color.tabColor);
                     v.SetBackgroundColor(tcolor);
 
