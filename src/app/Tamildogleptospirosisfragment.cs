@@ -87,10 +87,10 @@ namespace Zoonoses
                     {
                         for (int i = 0; i < dotscount; i++)
                         {
-                            dots[i].SetImageDrawable(ContextCompat.GetDrawable(Activity.ApplicationContext, 2130837654));
+                            dots[i].SetImageDrawable(ContextCompat.GetDrawable(Activity.ApplicationContext, Resource.Drawable.nonactive_dot));
                         }
                     }
-                    dots[position].SetImageDrawable(ContextCompat.GetDrawable(Activity.ApplicationContext, 2130837587));
+                    dots[position].SetImageDrawable(ContextCompat.GetDrawable(Activity.ApplicationContext, Resource.Drawable.active_dot));
                 }
             }
             catch (Exception)
@@ -235,7 +235,7 @@ namespace Zoonoses
         {
 
            
-            view = inflater.Inflate(2130968651, container, false);
+            view = inflater.Inflate(Resource.Layout.tamildogleptospirosis, container, false);
 
             ImageView back = (ImageView)view.FindViewById(Resource.Id.backimageview);
             back.SetOnClickListener(this);
@@ -310,8 +310,8 @@ namespace Zoonoses
                 tabHost.SetOnTabChangedListener(this);
             }
 
-            viewPager = (ViewPager)view.FindViewById(2131231000);
-            sliderDotspanel = (LinearLayout)view.FindViewById(2131231001);
+            viewPager = (ViewPager)view.FindViewById(Resource.Id.viewpagerLepto);
+            sliderDotspanel = (LinearLayout)view.FindViewById(Resource.Id.SliderDotsLepto);
 
             dogViewPagerAdapter adapter = new dogViewPagerAdapter(Activity);
             viewPager.Adapter = adapter;
@@ -322,7 +322,7 @@ namespace Zoonoses
             for (int i = 0; i < dotscount; i++)
             {
                 dots[i] = new ImageView(Activity);
-                dots[i].SetImageDrawable(ContextCompat.GetDrawable(Activity.ApplicationContext, 2130837654));
+                dots[i].SetImageDrawable(ContextCompat.GetDrawable(Activity.ApplicationContext, Resource.Drawable.nonactive_dot));
 
                 LinearLayout.LayoutParams layoutParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
                 layoutParams.SetMargins(8, 0, 8, 0);
@@ -330,7 +330,7 @@ namespace Zoonoses
                 sliderDotspanel.AddView(dots[i], layoutParams);
             }
 
-            dots[0].SetImageDrawable(ContextCompat.GetDrawable(Activity.ApplicationContext, 2130837587));
+            dots[0].SetImageDrawable(ContextCompat.GetDrawable(Activity.ApplicationContext, Resource.Drawable.active_dot));
 
             viewPager.AddOnPageChangeListener(this);
 
