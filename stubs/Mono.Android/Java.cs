@@ -1,13 +1,8 @@
 // Stand-in for Android's Java.Lang and Java.Util types, for running the app off-device.
-using System;
-
 namespace Java.Lang
 {
-    public class Object : Android.Runtime.IJavaObject, IDisposable
+    public class Object
     {
-        public void Dispose()
-        {
-        }
     }
 }
 

@@ -20,10 +20,6 @@ using Android.Widget;
 
 namespace Android.Runtime
 {
-    public interface IJavaObject
-    {
-    }
-
     public static class Device
     {
         // The UI thread: whoever holds this lock runs on it.

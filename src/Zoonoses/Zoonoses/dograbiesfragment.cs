@@ -13,7 +13,7 @@ using System;
 
 namespace Zoonoses
 {
-	public class dograbiesfragment : Android.Support.V4.App.Fragment, Android.Widget.TabHost.IOnTabChangeListener, Android.Runtime.IJavaObject, System.IDisposable, Android.Support.V4.View.ViewPager.IOnPageChangeListener, Android.Views.View.IOnClickListener
+	public class dograbiesfragment : Android.Support.V4.App.Fragment, Android.Widget.TabHost.IOnTabChangeListener, Android.Support.V4.View.ViewPager.IOnPageChangeListener, Android.Views.View.IOnClickListener
 	{
 		public static Android.Views.View view = null;
 		public static Android.Widget.TabHost tabHost;

@@ -15,7 +15,7 @@ using System;
 
 namespace Zoonoses
 {
-    public class ctuberculosisfragment : Android.Support.V4.App.Fragment, TabHost.IOnTabChangeListener, IJavaObject, IDisposable, ViewPager.IOnPageChangeListener, View.IOnClickListener
+    public class ctuberculosisfragment : Android.Support.V4.App.Fragment, TabHost.IOnTabChangeListener, ViewPager.IOnPageChangeListener, View.IOnClickListener
     {
         public static View view;
         public static TabHost tabHost;
