@@ -11,22 +11,22 @@ using System;
 
 namespace Zoonoses
 {
-	public class dogscabiesfragment : Android.Support.V4.App.Fragment, Android.Widget.TabHost.IOnTabChangeListener, Android.Support.V4.View.ViewPager.IOnPageChangeListener, Android.Views.View.IOnClickListener
+	public class dogscabiesfragment : Android.Support.V4.App.Fragment, TabHost.IOnTabChangeListener, Android.Support.V4.View.ViewPager.IOnPageChangeListener, View.IOnClickListener
 	{
-		public static Android.Views.View view = null;
-		public static Android.Widget.TabHost tabHost;
-		public static Android.Content.Context context;
+		public static View view = null;
+		public static TabHost tabHost;
+		public static Context context;
 		public static int activeTab = 0;
 		int CurrentTab;
 		public static Android.Support.V4.App.FragmentManager fm;
 
-		public override void OnCreate(Android.OS.Bundle savedInstanceState)
+		public override void OnCreate(Bundle savedInstanceState)
 		{
 			base.OnCreate(savedInstanceState);
-			fm = base.Activity.SupportFragmentManager;
+			fm = Activity.SupportFragmentManager;
 		}
 
-		public void OnClick(Android.Views.View v)
+		public void OnClick(View v)
 		{
 			int Id = v.Id;
 			switch (Id)
@@ -46,18 +46,18 @@ namespace Zoonoses
 
 		public void OnTabChanged(string tabId)
 		{
-			Android.Widget.TabHost tabHost1 = (Android.Widget.TabHost)Zoonoses.dogscabiesfragment.view.FindViewById(Resource.Id.TabhostBite);
+			TabHost tabHost1 = (TabHost)view.FindViewById(Resource.Id.TabhostBite);
 			for (int i = 0; i < tabHost1.TabWidget.ChildCount; i++)
 			{
-				Android.Views.View view1 = tabHost1.TabWidget.GetChildAt(i);
+				View view1 = tabHost1.TabWidget.GetChildAt(i);
 
-				Android.Widget.TextView tv = (Android.Widget.TextView)view1.FindViewById(Android.Resource.Id.Title);
+				TextView tv = (TextView)view1.FindViewById(Android.Resource.Id.Title);
 
-				Android.Graphics.Color colorr = base.Resources.GetColor(Resource.Color.White);
-				tv.SetTextColor(colorr);
+				Color color = Resources.GetColor(Resource.Color.White);
+				tv.SetTextColor(color);
 			}
 
-			this.changeTabHost(tabId);
+			changeTabHost(tabId);
 		}
 
 		public void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels)
@@ -75,23 +75,22 @@ namespace Zoonoses
 		public bool changeTabHost(string TabName)
 		{
 			string[] tabs = new string[] { "Synonyms", "Causes", "Host", "Transmission", "Clinical Signs", "Prevention" };
-			string currenttab = tabs[Zoonoses.dogscabiesfragment.activeTab];
-			bool result;
+			string currenttab = tabs[activeTab];
 
 			if (TabName == currenttab)
 			{
-				result = false;
+				return false;
 			}
 			else
 			{
-				Android.Widget.LinearLayout symtompslayout = (Android.Widget.LinearLayout)Zoonoses.dogscabiesfragment.view.FindViewById(Resource.Id.SynonymsTab);
-				Android.Widget.LinearLayout causeslayout = (Android.Widget.LinearLayout)Zoonoses.dogscabiesfragment.view.FindViewById(Resource.Id.CausesTab);
-				Android.Widget.LinearLayout hostlayout = (Android.Widget.LinearLayout)Zoonoses.dogscabiesfragment.view.FindViewById(Resource.Id.HostTab);
-				Android.Widget.LinearLayout transmissionlayout = (Android.Widget.LinearLayout)Zoonoses.dogscabiesfragment.view.FindViewById(Resource.Id.TransmissionTab);
-				Android.Widget.LinearLayout clinicalsignslayout = (Android.Widget.LinearLayout)Zoonoses.dogscabiesfragment.view.FindViewById(Resource.Id.ClinicalTab);
-				Android.Widget.LinearLayout preventionlayout = (Android.Widget.LinearLayout)Zoonoses.dogscabiesfragment.view.FindViewById(Resource.Id.PreventionTab);
+				LinearLayout synonymslayout = (LinearLayout)view.FindViewById(Resource.Id.SynonymsTab);
+				LinearLayout causeslayout = (LinearLayout)view.FindViewById(Resource.Id.CausesTab);
+				LinearLayout hostlayout = (LinearLayout)view.FindViewById(Resource.Id.HostTab);
+				LinearLayout transmissionlayout = (LinearLayout)view.FindViewById(Resource.Id.TransmissionTab);
+				LinearLayout clinicalsignslayout = (LinearLayout)view.FindViewById(Resource.Id.ClinicalTab);
+				LinearLayout preventionlayout = (LinearLayout)view.FindViewById(Resource.Id.PreventionTab);
 
-				Android.Widget.TabHost tabhost1 = (Android.Widget.TabHost)Zoonoses.dogscabiesfragment.view.FindViewById(Resource.Id.TabhostBite);
+				TabHost tabhost1 = (TabHost)view.FindViewById(Resource.Id.TabhostBite);
 
 
 				switch (TabName)
@@ -100,65 +99,65 @@ namespace Zoonoses
 						{
 
 							activeTab = 0;
-							symtompslayout.Visibility = Android.Views.ViewStates.Visible;
-							causeslayout.Visibility = Android.Views.ViewStates.Gone;
-							hostlayout.Visibility = Android.Views.ViewStates.Gone;
-							transmissionlayout.Visibility = Android.Views.ViewStates.Gone;
-							clinicalsignslayout.Visibility = Android.Views.ViewStates.Gone;
-							preventionlayout.Visibility = Android.Views.ViewStates.Gone;
-							this.CurrentTab = 0;
+							synonymslayout.Visibility = ViewStates.Visible;
+							causeslayout.Visibility = ViewStates.Gone;
+							hostlayout.Visibility = ViewStates.Gone;
+							transmissionlayout.Visibility = ViewStates.Gone;
+							clinicalsignslayout.Visibility = ViewStates.Gone;
+							preventionlayout.Visibility = ViewStates.Gone;
+							CurrentTab = 0;
 
 							break;
 						}
 					case "Causes":
 						{
 							activeTab = 1;
-							symtompslayout.Visibility = Android.Views.ViewStates.Gone;
-							causeslayout.Visibility = Android.Views.ViewStates.Visible;
-							hostlayout.Visibility = Android.Views.ViewStates.Gone;
-							transmissionlayout.Visibility = Android.Views.ViewStates.Gone;
-							clinicalsignslayout.Visibility = Android.Views.ViewStates.Gone;
-							preventionlayout.Visibility = Android.Views.ViewStates.Gone;
-							this.CurrentTab = 1;
+							synonymslayout.Visibility = ViewStates.Gone;
+							causeslayout.Visibility = ViewStates.Visible;
+							hostlayout.Visibility = ViewStates.Gone;
+							transmissionlayout.Visibility = ViewStates.Gone;
+							clinicalsignslayout.Visibility = ViewStates.Gone;
+							preventionlayout.Visibility = ViewStates.Gone;
+							CurrentTab = 1;
 
 							break;
 						}
 					case "Host":
 						{
 							activeTab = 2;
-							symtompslayout.Visibility = Android.Views.ViewStates.Gone;
-							causeslayout.Visibility = Android.Views.ViewStates.Gone;
-							hostlayout.Visibility = Android.Views.ViewStates.Visible;
-							transmissionlayout.Visibility = Android.Views.ViewStates.Gone;
-							clinicalsignslayout.Visibility = Android.Views.ViewStates.Gone;
-							preventionlayout.Visibility = Android.Views.ViewStates.Gone;
-							this.CurrentTab = 2;
+							synonymslayout.Visibility = ViewStates.Gone;
+							causeslayout.Visibility = ViewStates.Gone;
+							hostlayout.Visibility = ViewStates.Visible;
+							transmissionlayout.Visibility = ViewStates.Gone;
+							clinicalsignslayout.Visibility = ViewStates.Gone;
+							preventionlayout.Visibility = ViewStates.Gone;
+							CurrentTab = 2;
 
 							break;
 						}
 					case "Transmission":
 						{
 							activeTab = 3;
-							symtompslayout.Visibility = Android.Views.ViewStates.Gone;
-							causeslayout.Visibility = Android.Views.ViewStates.Gone;
-							hostlayout.Visibility = Android.Views.ViewStates.Gone;
-							transmissionlayout.Visibility = Android.Views.ViewStates.Visible;
-							clinicalsignslayout.Visibility = Android.Views.ViewStates.Gone;
-							preventionlayout.Visibility = Android.Views.ViewStates.Gone;
-							this.CurrentTab = 3;
+							synonymslayout.Visibility = ViewStates.Gone;
+							causeslayout.Visibility = ViewStates.Gone;
+							hostlayout.Visibility = ViewStates.Gone;
+							transmissionlayout.Visibility = ViewStates.Visible;
+							clinicalsignslayout.Visibility = ViewStates.Gone;
+							preventionlayout.Visibility = ViewStates.Gone;
+							CurrentTab = 3;
 
 							break;
 						}
 					case "Clinical Signs":
 						{
 							activeTab = 4;
-							symtompslayout.Visibility = Android.Views.ViewStates.Gone;
-							causeslayout.Visibility = Android.Views.ViewStates.Gone;
-							hostlayout.Visibility = Android.Views.ViewStates.Gone;
-							transmissionlayout.Visibility = Android.Views.ViewStates.Gone;
-							clinicalsignslayout.Visibility = Android.Views.ViewStates.Visible;
-							preventionlayout.Visibility = Android.Views.ViewStates.Gone;
-							this.CurrentTab = 4;
+							synonymslayout.Visibility = ViewStates.Gone;
+							causeslayout.Visibility = ViewStates.Gone;
+							hostlayout.Visibility = ViewStates.Gone;
+							transmissionlayout.Visibility = ViewStates.Gone;
+							clinicalsignslayout.Visibility = ViewStates.Visible;
+							preventionlayout.Visibility = ViewStates.Gone;
+							CurrentTab = 4;
 
 							break;
 						}
@@ -166,55 +165,53 @@ namespace Zoonoses
 						{
 
 							activeTab = 5;
-							symtompslayout.Visibility = Android.Views.ViewStates.Gone;
-							causeslayout.Visibility = Android.Views.ViewStates.Gone;
-							hostlayout.Visibility = Android.Views.ViewStates.Gone;
-							transmissionlayout.Visibility = Android.Views.ViewStates.Gone;
-							clinicalsignslayout.Visibility = Android.Views.ViewStates.Gone;
-							preventionlayout.Visibility = Android.Views.ViewStates.Visible;
-							this.CurrentTab = 5;
+							synonymslayout.Visibility = ViewStates.Gone;
+							causeslayout.Visibility = ViewStates.Gone;
+							hostlayout.Visibility = ViewStates.Gone;
+							transmissionlayout.Visibility = ViewStates.Gone;
+							clinicalsignslayout.Visibility = ViewStates.Gone;
+							preventionlayout.Visibility = ViewStates.Visible;
+							CurrentTab = 5;
 
 							break;
 						}
 
 				}
-				Android.Views.View view1 = tabhost1.TabWidget.GetChildAt(this.CurrentTab);
+				View view1 = tabhost1.TabWidget.GetChildAt(CurrentTab);
 
-				Android.Widget.TextView tv = (Android.Widget.TextView)view1.FindViewById(Android.Resource.Id.Title);
+				TextView tv = (TextView)view1.FindViewById(Android.Resource.Id.Title);
 
-				Android.Graphics.Color colorr = base.Resources.GetColor(Resource.Color.WhiteSmoke);
-				tv.SetTextColor(colorr);
+				Color color = Resources.GetColor(Resource.Color.WhiteSmoke);
+				tv.SetTextColor(color);
 
-				result = true;
+				return true;
 			}
-
-			return result;
 		}
 
 		private void displaySelectedFragment(Android.Support.V4.App.Fragment fragment)
 		{
-			Android.Support.V4.App.FragmentTransaction fragmentTransaction = Zoonoses.dogscabiesfragment.fm.BeginTransaction();
+			Android.Support.V4.App.FragmentTransaction fragmentTransaction = fm.BeginTransaction();
 			fragmentTransaction.Replace(Resource.Id.content_frame, fragment).AddToBackStack(null);
 			fragmentTransaction.Commit();
 		}
 
 		public void onBackPressed()
 		{
-			Android.Support.V4.App.Fragment fragment = new Zoonoses.dogindexfragment();
-			this.displaySelectedFragment(fragment);
+			Android.Support.V4.App.Fragment fragment = new dogindexfragment();
+			displaySelectedFragment(fragment);
 		}
 
 
-		public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
+		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
-			Zoonoses.dogscabiesfragment.view = inflater.Inflate(Resource.Layout.DogsCabiesFragment, container, false);
-			Android.Widget.ImageView btn_back = (Android.Widget.ImageView)Zoonoses.dogscabiesfragment.view.FindViewById(Resource.Id.mainmenuback);
+			view = inflater.Inflate(Resource.Layout.DogsCabiesFragment, container, false);
+			ImageView btn_back = (ImageView)view.FindViewById(Resource.Id.mainmenuback);
 			btn_back.SetOnClickListener(this);
-			Android.Widget.TabHost tabHost1 = (Android.Widget.TabHost)Zoonoses.dogscabiesfragment.view.FindViewById(Resource.Id.TabhostBite);
+			TabHost tabHost1 = (TabHost)view.FindViewById(Resource.Id.TabhostBite);
 			tabHost1.Setup();
 			tabHost1.TabWidget.SetDividerDrawable(Resource.Drawable.tab_divider);
 
-			Android.Widget.TabHost.TabSpec tabSpec;
+			TabHost.TabSpec tabSpec;
 
 			tabSpec = tabHost1.NewTabSpec("Synonyms");
 			tabSpec.SetContent(Resource.Id.SynonymsTab);
@@ -251,35 +248,35 @@ namespace Zoonoses
 			{
 				if (i == 0)
 				{
-					Android.Views.View tabview = tabHost1.TabWidget.GetChildAt(i);
+					View tabview = tabHost1.TabWidget.GetChildAt(i);
 
-					Android.Graphics.Color background_color = base.Resources.GetColor(Resource.Color.background_too_light);
+					Color background_color = Resources.GetColor(Resource.Color.background_too_light);
 
 					tabview.SetBackgroundColor(background_color);
 
-					Android.Widget.TextView tv = (Android.Widget.TextView)tabview.FindViewById(Android.Resource.Id.Title);
+					TextView tv = (TextView)tabview.FindViewById(Android.Resource.Id.Title);
 
-					Android.Graphics.Color text_color = base.Resources.GetColor(Resource.Color.WhiteSmoke);
+					Color text_color = Resources.GetColor(Resource.Color.WhiteSmoke);
 					tv.SetTextColor(text_color);
 				}
 				else
 				{
-					Android.Views.View view1 = tabHost1.TabWidget.GetChildAt(i);
+					View view1 = tabHost1.TabWidget.GetChildAt(i);
 
-					Android.Graphics.Color background_color2 = base.Resources.GetColor(Resource.Color.background_too_light);
+					Color background_color2 = Resources.GetColor(Resource.Color.background_too_light);
 
 					view1.SetBackgroundColor(background_color2);
 
-					Android.Widget.TextView tv1 = (Android.Widget.TextView)view1.FindViewById(Android.Resource.Id.Title);
+					TextView tv1 = (TextView)view1.FindViewById(Android.Resource.Id.Title);
 
-					Android.Graphics.Color text_color1 = base.Resources.GetColor(Resource.Color.White);
+					Color text_color1 = Resources.GetColor(Resource.Color.White);
 					tv1.SetTextColor(text_color1);
 				}
 
 				tabHost1.SetOnTabChangedListener(this);
 			}
 
-			return Zoonoses.dogscabiesfragment.view;
+			return view;
 		}
 	}
 }
