@@ -68,7 +68,6 @@ namespace Zoonoses
             tamillanguage.SetOnClickListener(this);
            
             fm = SupportFragmentManager;
-            Fragment homefragment = fm.FindFragmentById(Resource.Id.content_frame);
                 DisplayCurrentFragment(LanguageCodevalue);
            
         }
@@ -379,10 +378,10 @@ namespace Zoonoses
         {
             if (!string.IsNullOrEmpty(LanguageCodevalue) && string.Equals(LanguageCodevalue, "ta"))
             {
-                Fragment homefragment = fm.FindFragmentById(Resource.Id.content_frame);
+                Fragment currentfragment = fm.FindFragmentById(Resource.Id.content_frame);
                 Fragment fragment = new Fragment();
                 string fragmenttag = string.Empty;
-                if (homefragment == null)
+                if (currentfragment == null)
                 {
                     fragment = new TamilHomeFragment();
                     AdddisplaySelectedFragment(fragment, "TamilHomeFragment");
@@ -390,7 +389,7 @@ namespace Zoonoses
                 }
                 else
                 {
-                    CurrentTag = homefragment.Tag;
+                    CurrentTag = currentfragment.Tag;
                     if (!string.IsNullOrEmpty(CurrentTag))
                     {
                         if (string.Equals(CurrentTag, "HomeFragment"))
@@ -682,9 +681,9 @@ namespace Zoonoses
             }
             else
             {
-                Fragment homefragment = fm.FindFragmentById(Resource.Id.content_frame);
+                Fragment currentfragment = fm.FindFragmentById(Resource.Id.content_frame);
                 Fragment fragment = new Fragment();
-                if (homefragment == null)
+                if (currentfragment == null)
                 {
                     fragment = new HomeFragment();
                     AdddisplaySelectedFragment(fragment, "HomeFragment");
@@ -694,7 +693,7 @@ namespace Zoonoses
                 else
                 {
                     
-                    CurrentTag = homefragment.Tag;
+                    CurrentTag = currentfragment.Tag;
                     string fragmenttag = string.Empty;
                     if (!string.IsNullOrEmpty(CurrentTag))
                     {
