@@ -70,9 +70,9 @@ namespace Zoonoses
 
         public bool changeTabHost(string TabName)
         {
-            string[] firsttabextostr = { "வேறு பெயர்கள்", "நோய்க் காரணிகள்", "ஊட்டுயிரி", "நோய் பரவல்", "நோய் அறிகுறிகள்", "தடுப்பு" };
-            string firtabext = firsttabextostr[activeTab];
-            if (TabName == firtabext)
+            string[] tabs = { "வேறு பெயர்கள்", "நோய்க் காரணிகள்", "ஊட்டுயிரி", "நோய் பரவல்", "நோய் அறிகுறிகள்", "தடுப்பு" };
+            string activeTabName = tabs[activeTab];
+            if (TabName == activeTabName)
             {
                 return false;
             }
@@ -159,9 +159,9 @@ namespace Zoonoses
 
         private void displaySelectedFragment(Android.Support.V4.App.Fragment fragment, string tag)
         {
-            Android.Support.V4.App.FragmentTransaction Homefragtransaction = fm.BeginTransaction();
-            Homefragtransaction.Replace(Resource.Id.content_frame, fragment, tag).AddToBackStack(null);
-            Homefragtransaction.Commit();
+            Android.Support.V4.App.FragmentTransaction transaction = fm.BeginTransaction();
+            transaction.Replace(Resource.Id.content_frame, fragment, tag).AddToBackStack(null);
+            transaction.Commit();
         }
 
         public void onBackPressed()
@@ -179,8 +179,8 @@ namespace Zoonoses
             view = inflater.Inflate(Resource.Layout.tamilbirdspsittacosis, container, false);
             activeTab = 0;
 
-            Android.Widget.ImageView Revengeimg = (Android.Widget.ImageView)view.FindViewById(Resource.Id.imgbrevenge);
-            Revengeimg.SetOnClickListener(this);
+            Android.Widget.ImageView backimg = (Android.Widget.ImageView)view.FindViewById(Resource.Id.imgbrevenge);
+            backimg.SetOnClickListener(this);
 
             Android.Widget.TabHost tabHost = (Android.Widget.TabHost)view.FindViewById(Resource.Id.tabHost);
 
@@ -237,8 +237,8 @@ namespace Zoonoses
                     Color bgcolor = Resources.GetColor(Resource.Color.Duskywhite);
                     tabView.SetBackgroundColor(bgcolor);
                     TextView tabTextView = (TextView)tabView.FindViewById(Android.Resource.Id.Title);
-                    Color Border = Resources.GetColor(Resource.Color.OrangeRed);
-                    tabTextView.SetTextColor(Border);
+                    Color textColor = Resources.GetColor(Resource.Color.OrangeRed);
+                    tabTextView.SetTextColor(textColor);
                 }
                 else
                 {
@@ -248,8 +248,8 @@ namespace Zoonoses
                     Color bgcolor = Resources.GetColor(Resource.Color.Duskywhite);
                     tabView.SetBackgroundColor(bgcolor);
                     TextView tabTextView = (TextView)tabView.FindViewById(Android.Resource.Id.Title);
-                    Color Border = Resources.GetColor(Resource.Color.SkyBlue);
-                    tabTextView.SetTextColor(Border);
+                    Color textColor = Resources.GetColor(Resource.Color.SkyBlue);
+                    tabTextView.SetTextColor(textColor);
                 }
                 tabHost.SetOnTabChangedListener(this);
             }

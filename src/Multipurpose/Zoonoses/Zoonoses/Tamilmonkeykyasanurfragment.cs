@@ -47,11 +47,11 @@ namespace Zoonoses
         //TabHost
         public void OnTabChanged(string tabId)
         {
-            TabHost tabHosty = (TabHost)view.FindViewById(Resource.Id.Tamilmonkeyfrag_tabHost);
-            for (int i = 0; i < tabHosty.TabWidget.ChildCount; i++)
+            TabHost tabHost = (TabHost)view.FindViewById(Resource.Id.Tamilmonkeyfrag_tabHost);
+            for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
 
-                View tabi = tabHosty.TabWidget.GetChildAt(i);
+                View tabi = tabHost.TabWidget.GetChildAt(i);
                 TextView tv = (TextView)tabi.FindViewById(Android.Resource.Id.Title);
                 Color color = Resources.GetColor(Resource.Drawable.network1);
                 tv.SetTextColor(color);
@@ -87,13 +87,13 @@ namespace Zoonoses
             }
             else
             {
-                LinearLayout approch = (LinearLayout)view.FindViewById(Resource.Id.other_names);
-                LinearLayout instmethod = (LinearLayout)view.FindViewById(Resource.Id.etiology);
-                LinearLayout dxmethod = (LinearLayout)view.FindViewById(Resource.Id.agent);
-                LinearLayout prlmethod = (LinearLayout)view.FindViewById(Resource.Id.transmisisonspread);
-                LinearLayout lsmethod = (LinearLayout)view.FindViewById(Resource.Id.sign);
-                LinearLayout ppmethod = (LinearLayout)view.FindViewById(Resource.Id.preventionandcontrol);
-                TabHost tHostem = (TabHost)view.FindViewById(Resource.Id.Tamilmonkeyfrag_tabHost);
+                LinearLayout othernameslayout = (LinearLayout)view.FindViewById(Resource.Id.other_names);
+                LinearLayout etiologylayout = (LinearLayout)view.FindViewById(Resource.Id.etiology);
+                LinearLayout agentlayout = (LinearLayout)view.FindViewById(Resource.Id.agent);
+                LinearLayout transmissionlayout = (LinearLayout)view.FindViewById(Resource.Id.transmisisonspread);
+                LinearLayout signlayout = (LinearLayout)view.FindViewById(Resource.Id.sign);
+                LinearLayout preventionlayout = (LinearLayout)view.FindViewById(Resource.Id.preventionandcontrol);
+                TabHost tHost = (TabHost)view.FindViewById(Resource.Id.Tamilmonkeyfrag_tabHost);
 
                 switch (TabName)
                 {
@@ -101,12 +101,12 @@ namespace Zoonoses
 
                         activeTab = 0;
 
-                        approch.Visibility = ViewStates.Visible;
-                        instmethod.Visibility = ViewStates.Gone;
-                        dxmethod.Visibility = ViewStates.Gone;
-                        prlmethod.Visibility = ViewStates.Gone;
-                        lsmethod.Visibility = ViewStates.Gone;
-                        ppmethod.Visibility = ViewStates.Gone;
+                        othernameslayout.Visibility = ViewStates.Visible;
+                        etiologylayout.Visibility = ViewStates.Gone;
+                        agentlayout.Visibility = ViewStates.Gone;
+                        transmissionlayout.Visibility = ViewStates.Gone;
+                        signlayout.Visibility = ViewStates.Gone;
+                        preventionlayout.Visibility = ViewStates.Gone;
 
 
                         CurrentTab = 0;
@@ -115,12 +115,12 @@ namespace Zoonoses
 
                         activeTab = 1;
 
-                        approch.Visibility = ViewStates.Gone;
-                        instmethod.Visibility = ViewStates.Visible;
-                        dxmethod.Visibility = ViewStates.Gone;
-                        prlmethod.Visibility = ViewStates.Gone;
-                        lsmethod.Visibility = ViewStates.Gone;
-                        ppmethod.Visibility = ViewStates.Gone;
+                        othernameslayout.Visibility = ViewStates.Gone;
+                        etiologylayout.Visibility = ViewStates.Visible;
+                        agentlayout.Visibility = ViewStates.Gone;
+                        transmissionlayout.Visibility = ViewStates.Gone;
+                        signlayout.Visibility = ViewStates.Gone;
+                        preventionlayout.Visibility = ViewStates.Gone;
 
                         CurrentTab = 1;
 
@@ -129,12 +129,12 @@ namespace Zoonoses
 
                         activeTab = 2;
 
-                        approch.Visibility = ViewStates.Gone;
-                        instmethod.Visibility = ViewStates.Gone;
-                        dxmethod.Visibility = ViewStates.Visible;
-                        prlmethod.Visibility = ViewStates.Gone;
-                        lsmethod.Visibility = ViewStates.Gone;
-                        ppmethod.Visibility = ViewStates.Gone;
+                        othernameslayout.Visibility = ViewStates.Gone;
+                        etiologylayout.Visibility = ViewStates.Gone;
+                        agentlayout.Visibility = ViewStates.Visible;
+                        transmissionlayout.Visibility = ViewStates.Gone;
+                        signlayout.Visibility = ViewStates.Gone;
+                        preventionlayout.Visibility = ViewStates.Gone;
 
                         CurrentTab = 2;
                         break;
@@ -143,12 +143,12 @@ namespace Zoonoses
 
                         activeTab = 3;
 
-                        approch.Visibility = ViewStates.Gone;
-                        instmethod.Visibility = ViewStates.Gone;
-                        dxmethod.Visibility = ViewStates.Gone;
-                        prlmethod.Visibility = ViewStates.Visible;
-                        lsmethod.Visibility = ViewStates.Gone;
-                        ppmethod.Visibility = ViewStates.Gone;
+                        othernameslayout.Visibility = ViewStates.Gone;
+                        etiologylayout.Visibility = ViewStates.Gone;
+                        agentlayout.Visibility = ViewStates.Gone;
+                        transmissionlayout.Visibility = ViewStates.Visible;
+                        signlayout.Visibility = ViewStates.Gone;
+                        preventionlayout.Visibility = ViewStates.Gone;
 
 
                         CurrentTab = 3;
@@ -159,12 +159,12 @@ namespace Zoonoses
 
                         activeTab = 4;
 
-                        approch.Visibility = ViewStates.Gone;
-                        instmethod.Visibility = ViewStates.Gone;
-                        dxmethod.Visibility = ViewStates.Gone;
-                        prlmethod.Visibility = ViewStates.Gone;
-                        lsmethod.Visibility = ViewStates.Visible;
-                        ppmethod.Visibility = ViewStates.Gone;
+                        othernameslayout.Visibility = ViewStates.Gone;
+                        etiologylayout.Visibility = ViewStates.Gone;
+                        agentlayout.Visibility = ViewStates.Gone;
+                        transmissionlayout.Visibility = ViewStates.Gone;
+                        signlayout.Visibility = ViewStates.Visible;
+                        preventionlayout.Visibility = ViewStates.Gone;
 
 
                         CurrentTab = 4;
@@ -175,12 +175,12 @@ namespace Zoonoses
 
                         activeTab = 5;
 
-                        approch.Visibility = ViewStates.Gone;
-                        instmethod.Visibility = ViewStates.Gone;
-                        dxmethod.Visibility = ViewStates.Gone;
-                        prlmethod.Visibility = ViewStates.Gone;
-                        lsmethod.Visibility = ViewStates.Gone;
-                        ppmethod.Visibility = ViewStates.Visible;
+                        othernameslayout.Visibility = ViewStates.Gone;
+                        etiologylayout.Visibility = ViewStates.Gone;
+                        agentlayout.Visibility = ViewStates.Gone;
+                        transmissionlayout.Visibility = ViewStates.Gone;
+                        signlayout.Visibility = ViewStates.Gone;
+                        preventionlayout.Visibility = ViewStates.Visible;
 
 
                         CurrentTab = 5;
@@ -189,7 +189,7 @@ namespace Zoonoses
 
                 }
 
-                View tabi = tHostem.TabWidget.GetChildAt(CurrentTab);
+                View tabi = tHost.TabWidget.GetChildAt(CurrentTab);
 
                 TextView tv = (TextView)tabi.FindViewById(Android.Resource.Id.Title);
                 Color color = Resources.GetColor(Resource.Drawable.network2);

@@ -84,11 +84,11 @@ namespace Zoonoses
 
         public bool changeTabHost(string TabName)
         {
-            var portugueseTabs = new string[] { "வேறு பெயர்கள்", "நோய்க் காரணிகள்", "ஊட்டுயிரி", "நோய் பரவல்", "நோய் அறிகுறிகள்", "தடுப்பு" };
+            var tamilTabs = new string[] { "வேறு பெயர்கள்", "நோய்க் காரணிகள்", "ஊட்டுயிரி", "நோய் பரவல்", "நோய் அறிகுறிகள்", "தடுப்பு" };
 
-            var portugueseTab = portugueseTabs[activeTab];
+            var tamilTab = tamilTabs[activeTab];
 
-            if (TabName == portugueseTab)
+            if (TabName == tamilTab)
                 return false;
 
             LinearLayout layout0 = view.FindViewById<LinearLayout>(Resource.Id.tab0);

@@ -23,7 +23,7 @@ namespace Zoonoses
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            fm = this.Activity.SupportFragmentManager;
+            fm = Activity.SupportFragmentManager;
         }
 
         public void OnClick(View v)
@@ -40,12 +40,12 @@ namespace Zoonoses
 
         public void OnTabChanged(string tabId)
         {
-            var tabHost = view.FindViewById<Android.Widget.TabHost>(Resource.Id.tabhost);
+            var tabHost = view.FindViewById<TabHost>(Resource.Id.tabhost);
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
                 View child = tabHost.TabWidget.GetChildAt(i);
-                Android.Widget.TextView tv = child.FindViewById<Android.Widget.TextView>(Android.Resource.Id.Title);
-                Android.Graphics.Color color = Resources.GetColor(Resource.Color.TopbarPlainTxt);
+                TextView tv = child.FindViewById<TextView>(Android.Resource.Id.Title);
+                Color color = Resources.GetColor(Resource.Color.TopbarPlainTxt);
                 tv.SetTextColor(color);
             }
             changeTabHost(tabId);
@@ -65,80 +65,80 @@ namespace Zoonoses
 
         public bool changeTabHost(string TabName)
         {
-            string[] arrays = { "Synonyms", "Causes", "Host", "Transmission", "Clinical Signs", "Prevention" };
-            string getTabID = arrays[activeTab].ToString();
-            if (TabName != getTabID)
+            string[] tabs = { "Synonyms", "Causes", "Host", "Transmission", "Clinical Signs", "Prevention" };
+            string activeTabName = tabs[activeTab];
+            if (TabName != activeTabName)
             {
                 LinearLayout SynonymsLinearLayout = view.FindViewById<LinearLayout>(Resource.Id.Synonyms);
                 LinearLayout CausesLinearLayout = view.FindViewById<LinearLayout>(Resource.Id.Causes);
-                LinearLayout HostLinearLayout = view.FindViewById<LinearLayout>((Resource.Id.Host));
+                LinearLayout HostLinearLayout = view.FindViewById<LinearLayout>(Resource.Id.Host);
                 LinearLayout TransmissionLinearLayout = view.FindViewById<LinearLayout>(Resource.Id.Transmission);
-                LinearLayout ClinicalSignsLinearLayout = view.FindViewById<LinearLayout>((Resource.Id.ClinicalSigns));
-                LinearLayout PreventionLinearLayout = view.FindViewById<LinearLayout>((Resource.Id.Prevention));
-                TabHost tabhost = view.FindViewById<Android.Widget.TabHost>(Resource.Id.tabhost);
+                LinearLayout ClinicalSignsLinearLayout = view.FindViewById<LinearLayout>(Resource.Id.ClinicalSigns);
+                LinearLayout PreventionLinearLayout = view.FindViewById<LinearLayout>(Resource.Id.Prevention);
+                TabHost tabhost = view.FindViewById<TabHost>(Resource.Id.tabhost);
                 switch (TabName)
                 {
                     case "Synonyms":
                         activeTab = 0;
-                        SynonymsLinearLayout.Visibility = Android.Views.ViewStates.Visible;
-                        CausesLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        HostLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        TransmissionLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        ClinicalSignsLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        PreventionLinearLayout.Visibility = Android.Views.ViewStates.Gone; CurrentTab = 0;
+                        SynonymsLinearLayout.Visibility = ViewStates.Visible;
+                        CausesLinearLayout.Visibility = ViewStates.Gone;
+                        HostLinearLayout.Visibility = ViewStates.Gone;
+                        TransmissionLinearLayout.Visibility = ViewStates.Gone;
+                        ClinicalSignsLinearLayout.Visibility = ViewStates.Gone;
+                        PreventionLinearLayout.Visibility = ViewStates.Gone; CurrentTab = 0;
                         break;
                     case "Causes":
                         activeTab = 1;
-                        SynonymsLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        CausesLinearLayout.Visibility = Android.Views.ViewStates.Visible;
-                        HostLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        TransmissionLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        ClinicalSignsLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        PreventionLinearLayout.Visibility = Android.Views.ViewStates.Gone;
+                        SynonymsLinearLayout.Visibility = ViewStates.Gone;
+                        CausesLinearLayout.Visibility = ViewStates.Visible;
+                        HostLinearLayout.Visibility = ViewStates.Gone;
+                        TransmissionLinearLayout.Visibility = ViewStates.Gone;
+                        ClinicalSignsLinearLayout.Visibility = ViewStates.Gone;
+                        PreventionLinearLayout.Visibility = ViewStates.Gone;
                         CurrentTab = 1;
                         break;
                     case "Host":
                         activeTab = 2;
-                        SynonymsLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        CausesLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        HostLinearLayout.Visibility = Android.Views.ViewStates.Visible;
-                        TransmissionLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        ClinicalSignsLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        PreventionLinearLayout.Visibility = Android.Views.ViewStates.Gone; CurrentTab = 2;
+                        SynonymsLinearLayout.Visibility = ViewStates.Gone;
+                        CausesLinearLayout.Visibility = ViewStates.Gone;
+                        HostLinearLayout.Visibility = ViewStates.Visible;
+                        TransmissionLinearLayout.Visibility = ViewStates.Gone;
+                        ClinicalSignsLinearLayout.Visibility = ViewStates.Gone;
+                        PreventionLinearLayout.Visibility = ViewStates.Gone; CurrentTab = 2;
                         break;
                     case "Transmission":
                         activeTab = 3;
-                        SynonymsLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        CausesLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        HostLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        TransmissionLinearLayout.Visibility = Android.Views.ViewStates.Visible;
-                        ClinicalSignsLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        PreventionLinearLayout.Visibility = Android.Views.ViewStates.Gone;
+                        SynonymsLinearLayout.Visibility = ViewStates.Gone;
+                        CausesLinearLayout.Visibility = ViewStates.Gone;
+                        HostLinearLayout.Visibility = ViewStates.Gone;
+                        TransmissionLinearLayout.Visibility = ViewStates.Visible;
+                        ClinicalSignsLinearLayout.Visibility = ViewStates.Gone;
+                        PreventionLinearLayout.Visibility = ViewStates.Gone;
                         CurrentTab = 3;
                         break;
                     case "Clinical Signs":
                         activeTab = 4;
-                        SynonymsLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        CausesLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        HostLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        TransmissionLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        ClinicalSignsLinearLayout.Visibility = Android.Views.ViewStates.Visible;
-                        PreventionLinearLayout.Visibility = Android.Views.ViewStates.Gone; CurrentTab = 4;
+                        SynonymsLinearLayout.Visibility = ViewStates.Gone;
+                        CausesLinearLayout.Visibility = ViewStates.Gone;
+                        HostLinearLayout.Visibility = ViewStates.Gone;
+                        TransmissionLinearLayout.Visibility = ViewStates.Gone;
+                        ClinicalSignsLinearLayout.Visibility = ViewStates.Visible;
+                        PreventionLinearLayout.Visibility = ViewStates.Gone; CurrentTab = 4;
                         break;
                     case "Prevention":
                         activeTab = 5;
-                        SynonymsLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        CausesLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        HostLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        TransmissionLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        ClinicalSignsLinearLayout.Visibility = Android.Views.ViewStates.Gone;
-                        PreventionLinearLayout.Visibility = Android.Views.ViewStates.Visible; CurrentTab = 5;
+                        SynonymsLinearLayout.Visibility = ViewStates.Gone;
+                        CausesLinearLayout.Visibility = ViewStates.Gone;
+                        HostLinearLayout.Visibility = ViewStates.Gone;
+                        TransmissionLinearLayout.Visibility = ViewStates.Gone;
+                        ClinicalSignsLinearLayout.Visibility = ViewStates.Gone;
+                        PreventionLinearLayout.Visibility = ViewStates.Visible; CurrentTab = 5;
                         break;
                 }
 
                 View child = tabhost.TabWidget.GetChildAt(CurrentTab);
-                Android.Widget.TextView tv = child.FindViewById<Android.Widget.TextView>(Android.Resource.Id.Title);
-                Android.Graphics.Color color = Resources.GetColor(Resource.Color.TopbarWhiteTxt);
+                TextView tv = child.FindViewById<TextView>(Android.Resource.Id.Title);
+                Color color = Resources.GetColor(Resource.Color.TopbarWhiteTxt);
                 tv.SetTextColor(color);
 
                 return true;
@@ -169,59 +169,59 @@ namespace Zoonoses
             ImageView back = view.FindViewById<ImageView>(Resource.Id.back);
             back.SetOnClickListener(this);
 
-            Android.Widget.TabHost tabhost = view.FindViewById<Android.Widget.TabHost>(Resource.Id.tabhost);
+            TabHost tabhost = view.FindViewById<TabHost>(Resource.Id.tabhost);
             tabhost.Setup();
             tabhost.TabWidget.SetDividerDrawable(Resource.Mipmap.bg_bar);
 
-            Android.Widget.TabHost.TabSpec Synonyms = tabhost.NewTabSpec("Synonyms");
-            Synonyms.SetContent(Resource.Id.Synonyms);
-            Synonyms.SetIndicator("Synonyms");
-            tabhost.AddTab(Synonyms);
+            TabHost.TabSpec spec = tabhost.NewTabSpec("Synonyms");
+            spec.SetContent(Resource.Id.Synonyms);
+            spec.SetIndicator("Synonyms");
+            tabhost.AddTab(spec);
 
-            Synonyms = tabhost.NewTabSpec("Causes");
-            Synonyms.SetContent(Resource.Id.Causes);
-            Synonyms.SetIndicator("Causes");
-            tabhost.AddTab(Synonyms);
+            spec = tabhost.NewTabSpec("Causes");
+            spec.SetContent(Resource.Id.Causes);
+            spec.SetIndicator("Causes");
+            tabhost.AddTab(spec);
 
-            Synonyms = tabhost.NewTabSpec("Host");
-            Synonyms.SetContent(Resource.Id.Host);
-            Synonyms.SetIndicator("Host");
-            tabhost.AddTab(Synonyms);
+            spec = tabhost.NewTabSpec("Host");
+            spec.SetContent(Resource.Id.Host);
+            spec.SetIndicator("Host");
+            tabhost.AddTab(spec);
 
-            Synonyms = tabhost.NewTabSpec("Transmission");
-            Synonyms.SetContent(Resource.Id.Transmission);
-            Synonyms.SetIndicator("Transmission");
-            tabhost.AddTab(Synonyms);
+            spec = tabhost.NewTabSpec("Transmission");
+            spec.SetContent(Resource.Id.Transmission);
+            spec.SetIndicator("Transmission");
+            tabhost.AddTab(spec);
 
-            Synonyms = tabhost.NewTabSpec("Clinical Signs");
-            Synonyms.SetContent(Resource.Id.ClinicalSigns);
-            Synonyms.SetIndicator("Clinical Signs");
-            tabhost.AddTab(Synonyms);
+            spec = tabhost.NewTabSpec("Clinical Signs");
+            spec.SetContent(Resource.Id.ClinicalSigns);
+            spec.SetIndicator("Clinical Signs");
+            tabhost.AddTab(spec);
 
-            Synonyms = tabhost.NewTabSpec("Prevention");
-            Synonyms.SetContent(Resource.Id.Prevention);
-            Synonyms.SetIndicator("Prevention");
-            tabhost.AddTab(Synonyms);
+            spec = tabhost.NewTabSpec("Prevention");
+            spec.SetContent(Resource.Id.Prevention);
+            spec.SetIndicator("Prevention");
+            tabhost.AddTab(spec);
 
             activeTab = 0;
             for (int i = 0; i < tabhost.TabWidget.ChildCount; i++)
             {
                 if (i == 0)
                 {
-                    View getTabID = tabhost.TabWidget.GetChildAt(i);
-                    Android.Graphics.Color tint = Resources.GetColor(Resource.Color.TopbarBg);
-                    getTabID.SetBackgroundColor(tint);
-                    Android.Widget.TextView tv = getTabID.FindViewById<Android.Widget.TextView>(Android.Resource.Id.Title);
-                    Android.Graphics.Color color = Resources.GetColor(Resource.Color.TopbarWhiteTxt);
+                    View child = tabhost.TabWidget.GetChildAt(i);
+                    Color tint = Resources.GetColor(Resource.Color.TopbarBg);
+                    child.SetBackgroundColor(tint);
+                    TextView tv = child.FindViewById<TextView>(Android.Resource.Id.Title);
+                    Color color = Resources.GetColor(Resource.Color.TopbarWhiteTxt);
                     tv.SetTextColor(color);
                 }
                 else
                 {
                     View child = tabhost.TabWidget.GetChildAt(i);
-                    Android.Graphics.Color tint = Resources.GetColor(Resource.Color.TopbarBg);
+                    Color tint = Resources.GetColor(Resource.Color.TopbarBg);
                     child.SetBackgroundColor(tint);
-                    Android.Widget.TextView tv = child.FindViewById<Android.Widget.TextView>(Android.Resource.Id.Title);
-                    Android.Graphics.Color color = Resources.GetColor(Resource.Color.TopbarPlainTxt);
+                    TextView tv = child.FindViewById<TextView>(Android.Resource.Id.Title);
+                    Color color = Resources.GetColor(Resource.Color.TopbarPlainTxt);
                     tv.SetTextColor(color);
                 }
 
