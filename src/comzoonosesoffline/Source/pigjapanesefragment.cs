@@ -328,9 +328,8 @@ namespace Zoonoses
 
             viewPager.AddOnPageChangeListener(this);
 
-            var time_interval = 1000;
             Timer = new System.Timers.Timer();
-            Timer.Interval = time_interval;//1 Second  
+            Timer.Interval = 1000;//1 Second  
             Timer.Enabled = true;
 
 

@@ -6,7 +6,6 @@ using Android.Support.V4.App;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using static Zoonoses.ZoonosesObjects;
 
 namespace Zoonoses
 {

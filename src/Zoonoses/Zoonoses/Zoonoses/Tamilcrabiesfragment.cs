@@ -205,7 +205,7 @@ namespace Zoonoses
         {
             // Inflate the layout for this fragment
 
-            view = (View)inflater.Inflate(Resource.Layout.tamilcrabies, container, false);
+            view = inflater.Inflate(Resource.Layout.tamilcrabies, container, false);
             //back button clickable
             var backbutton = (ImageView)view.FindViewById(Resource.Id.imageViewback);
             backbutton.SetOnClickListener(this);

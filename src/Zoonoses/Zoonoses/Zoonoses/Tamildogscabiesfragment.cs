@@ -204,7 +204,7 @@ namespace Zoonoses
         {
             // Inflate the layout for this fragment
 
-            view = (View)inflater.Inflate(Resource.Layout.fragmenttamildogscabies, container, false);
+            view = inflater.Inflate(Resource.Layout.fragmenttamildogscabies, container, false);
             //back button clickable
             var backbutton = (ImageView)view.FindViewById(Resource.Id.imageViewback);
             backbutton.SetOnClickListener(this);

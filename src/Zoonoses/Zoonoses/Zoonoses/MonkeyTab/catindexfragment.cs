@@ -57,8 +57,7 @@ namespace Zoonoses
 
                 case Resource.Id.tr_toxoplasmosis:
                     {
-                        Android.Support.V4.App.Fragment fragment = null;
-                        fragment = new cattoxoplasmosisfragment();
+                        Android.Support.V4.App.Fragment fragment = new cattoxoplasmosisfragment();
                         displaySelectedFragment(fragment, "cattoxoplasmosisfragment");
                         break;
                     }
@@ -79,8 +78,7 @@ namespace Zoonoses
 
         public void onBackPressed()
         {
-            Android.Support.V4.App.Fragment fragment = null;
-            fragment = new HomeFragment();
+            Android.Support.V4.App.Fragment fragment = new HomeFragment();
             displaySelectedFragment(fragment, "HomeFragment");
           
 

@@ -174,8 +174,7 @@ namespace Zoonoses
         public void onBackPressed()
         {
 
-            Android.Support.V4.App.Fragment fragment = null;
-            fragment = new catindexfragment();
+            Android.Support.V4.App.Fragment fragment = new catindexfragment();
             displaySelectedFragment(fragment);
 
         }

@@ -56,8 +56,7 @@ namespace Zoonoses
 
                 case Resource.Id.tr_kyasanurforestdisease:
                     {
-                        Android.Support.V4.App.Fragment fragment = null;
-                        fragment = new monkeykyasanurfragment();
+                        Android.Support.V4.App.Fragment fragment = new monkeykyasanurfragment();
                         displaySelectedFragment(fragment, "monkeykyasanurfragment");
                         break;
                     }
@@ -80,8 +79,7 @@ namespace Zoonoses
         {
        
 
-            Android.Support.V4.App.Fragment fragment = null;
-            fragment = new HomeFragment();
+            Android.Support.V4.App.Fragment fragment = new HomeFragment();
             displaySelectedFragment(fragment, "HomeFragment");
           
 

@@ -176,8 +176,7 @@ namespace Zoonoses
         public void onBackPressed()
         {
 
-            Android.Support.V4.App.Fragment fragment = null;
-            fragment = new monkeyindexfragment();
+            Android.Support.V4.App.Fragment fragment = new monkeyindexfragment();
             displaySelectedFragment(fragment);
 
         }

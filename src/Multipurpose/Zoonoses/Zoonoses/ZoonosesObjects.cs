@@ -1,6 +1,0 @@
-namespace Zoonoses
-{
-    public static class ZoonosesObjects
-    {
-    }
-}
