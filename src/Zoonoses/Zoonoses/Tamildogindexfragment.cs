@@ -51,8 +51,8 @@ namespace Zoonoses
             TextView Scabies = (TextView)view.FindViewById(Resource.Id.tv_tamilscabiesname);
             Scabies.SetOnClickListener(this);
 
-            Android.Widget.ImageView revengeindex = (Android.Widget.ImageView)view.FindViewById(Resource.Id.imgrevengeindex);
-            revengeindex.SetOnClickListener(this);
+            Android.Widget.ImageView backimg = (Android.Widget.ImageView)view.FindViewById(Resource.Id.imgrevengeindex);
+            backimg.SetOnClickListener(this);
 
             return view;
         }
@@ -86,9 +86,9 @@ namespace Zoonoses
 
         private void displaySelectedFragment(Android.Support.V4.App.Fragment fragment,string Tag)
         {
-            Android.Support.V4.App.FragmentTransaction Homefragtransaction = fm.BeginTransaction();
-            Homefragtransaction.Replace(Resource.Id.content_frame, fragment, Tag).AddToBackStack(null);
-            Homefragtransaction.Commit();
+            Android.Support.V4.App.FragmentTransaction transaction = fm.BeginTransaction();
+            transaction.Replace(Resource.Id.content_frame, fragment, Tag).AddToBackStack(null);
+            transaction.Commit();
         }
         public void onBackPressed()
         {

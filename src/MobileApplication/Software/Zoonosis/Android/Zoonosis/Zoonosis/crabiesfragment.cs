@@ -71,8 +71,8 @@ namespace Zoonoses
         public bool changeTabHost(string TabName)
         {
             String[] arrTabName = { "Synonyms", "Causes", "Host", "Transmission", "Clinical Signs", "Prevention" };
-            string ActiverTabName = arrTabName[activeTab];
-            if (TabName == ActiverTabName)
+            string activeTabName = arrTabName[activeTab];
+            if (TabName == activeTabName)
             {
                 return false;
             }
