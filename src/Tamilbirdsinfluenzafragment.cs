@@ -48,8 +48,8 @@ namespace Zoonoses
                 View tabView = tabHost.TabWidget.GetChildAt(j);
 
                 TextView tabTextView = (TextView)tabView.FindViewById(Android.Resource.Id.Title);
-                Color Colors = Resources.GetColor(Resource.Color.SkyBlue);
-                tabTextView.SetTextColor(Colors);
+                Color color = Resources.GetColor(Resource.Color.SkyBlue);
+                tabTextView.SetTextColor(color);
             }
 
             changeTabHost(tabId);
@@ -152,8 +152,8 @@ namespace Zoonoses
 
             View tabView = tabHost.TabWidget.GetChildAt(CurrentTab);
             TextView tabTextView = (TextView)tabView.FindViewById(Android.Resource.Id.Title);
-            Color Color = Resources.GetColor(Resource.Color.OrangeRed);
-            tabTextView.SetTextColor(Color);
+            Color color = Resources.GetColor(Resource.Color.OrangeRed);
+            tabTextView.SetTextColor(color);
             return true;
         }
 
