@@ -227,7 +227,6 @@ namespace Zoonoses
             tabHost.AddTab(spec);
 
 
-            activeTab = 0;
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
 

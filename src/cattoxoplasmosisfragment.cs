@@ -228,7 +228,6 @@ namespace Zoonoses
 
             activeTab = 0;
 
-            activeTab = 0;
             for (int i = 0; i < tabHost.TabWidget.ChildCount; i++)
             {
                 if (i == 0)
