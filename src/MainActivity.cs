@@ -1119,9 +1119,7 @@ namespace Zoonoses
                 else
                 {
                     fragment = new pigindexfragment();
-                    {
-                        fragmenttag = "pigindexfragment";
-                    }
+                    fragmenttag = "pigindexfragment";
                 }
                 displaySelectedFragment(fragment, fragmenttag);
                 
