@@ -1021,7 +1021,7 @@ namespace Zoonoses
             }
             return null;
         }
-        public bool onCreateOptionsMenu(IMenu menu)
+        public override bool OnCreateOptionsMenu(IMenu menu)
         {
             MenuInflater.Inflate(Resource.Menu.menu_home, menu);
             return true;
@@ -1041,7 +1041,7 @@ namespace Zoonoses
             transaction.Replace(Resource.Id.content_frame, fragment, tag).AddToBackStack(tag);
             transaction.Commit();
         }
-        public bool onOptionsItemSelected(IMenuItem item)
+        public override bool OnOptionsItemSelected(IMenuItem item)
         {
            
             int id = item.ItemId;

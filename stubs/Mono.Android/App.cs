@@ -32,6 +32,8 @@ namespace Android.App
 
         public MenuInflater MenuInflater => new MenuInflater(this);
 
+        public virtual bool OnCreateOptionsMenu(IMenu menu) => false;
+
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
 
         public virtual void OnBackPressed()

@@ -51,6 +51,7 @@ namespace Android.Runtime
             Current = activity;
             activity.Create(state);
             (activity as FragmentActivity)?.Created();
+            activity.OnCreateOptionsMenu(new Menu());
         }
 
         internal static void Recreate(Activity activity) => recreating = activity;
