@@ -12,7 +12,7 @@ namespace Zoonoses
     public class TamilHomeFragment : Android.Support.V4.App.Fragment
     {
         private static View view;
-        public static Context context;
+        public Context context;
         public static FragmentManager fm;
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -25,7 +25,7 @@ namespace Zoonoses
         public override void OnAttach(Context context)
         {
             base.OnAttach(context);
-            TamilHomeFragment.context = context;
+            this.context = context;
         }
 
         public override void OnDetach()

@@ -11,7 +11,7 @@ namespace Zoonoses
 {
     public class Tamilbirdsaspergillosisfragment : Android.Support.V4.App.Fragment, TabHost.IOnTabChangeListener, Android.Support.V4.View.ViewPager.IOnPageChangeListener, View.IOnClickListener
     {
-        public static View view;
+        public View view;
         public static TabHost tabHost;
         public static Context context;
         public static int activeTab = 0;

@@ -11,7 +11,7 @@ namespace Zoonoses
     {
         private static View view;
 
-        public static Context context;
+        public Context context;
         public static FragmentManager fm;
       
         public override void OnCreate(Bundle savedInstanceState)
@@ -25,7 +25,7 @@ namespace Zoonoses
         public override void OnAttach(Context context)
         {
             base.OnAttach(context);
-            Tamilbirdsindexfragment.context = context;
+            this.context = context;
         }
 
       

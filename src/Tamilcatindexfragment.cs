@@ -11,8 +11,8 @@ namespace Zoonoses
 {
     public class Tamilcatindexfragment : Android.Support.V4.App.Fragment, Android.Views.View.IOnClickListener
     {
-        private static View view;
-        public static Context context;
+        private View view;
+        public Context context;
         public static FragmentManager fm;
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -25,7 +25,7 @@ namespace Zoonoses
         public override void OnAttach(Context context)
         {
             base.OnAttach(context);
-            Tamilcatindexfragment.context = context;
+            this.context = context;
         }
 
         public override void OnDetach()

@@ -10,7 +10,7 @@ namespace Zoonoses
     {
         private static View view;
 
-        public static Context context;
+        public Context context;
         public static FragmentManager fm;
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -24,7 +24,7 @@ namespace Zoonoses
         public override void OnAttach(Context context)
         {
             base.OnAttach(context);
-            Tamilcattleindexfragment.context = context;
+            this.context = context;
         }
 
 

@@ -12,7 +12,7 @@ namespace Zoonoses
 {
     public class Tamildoghydatidosisfragment : Android.Support.V4.App.Fragment, TabHost.IOnTabChangeListener, ViewPager.IOnPageChangeListener, View.IOnClickListener
     {
-        static public View view;
+        public View view;
         static public TabHost tabHost;
 
         static public Context context;

@@ -8,9 +8,9 @@ namespace Zoonoses
 {   
     public class Tamildogindexfragment : Android.Support.V4.App.Fragment, View.IOnClickListener
     {
-        private static View view;
+        private View view;
 
-        public static Context context;
+        public Context context;
         public static FragmentManager fm;
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -24,7 +24,7 @@ namespace Zoonoses
         public override void OnAttach(Context context)
         {
             base.OnAttach(context);
-            Tamildogindexfragment.context = context;
+            this.context = context;
         }
 
 

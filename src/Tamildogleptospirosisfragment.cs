@@ -15,7 +15,7 @@ namespace Zoonoses
 {
     public class Tamildogleptospirosisfragment : Android.Support.V4.App.Fragment, TabHost.IOnTabChangeListener, ViewPager.IOnPageChangeListener, View.IOnClickListener
     {
-        static public View view;
+        public View view;
         static public TabHost tabHost;
 
         static public Context context;

@@ -14,7 +14,7 @@ namespace Zoonoses
 {
     public class Tamildograbiesfragment : Android.Support.V4.App.Fragment, TabHost.IOnTabChangeListener, Android.Support.V4.View.ViewPager.IOnPageChangeListener, Android.Views.View.IOnClickListener
     {
-        public static View view;
+        public View view;
 
         public static TabHost tabHost;
         public static Context context;

@@ -9,8 +9,8 @@ namespace Zoonoses
 {
     public class Tamilpigindexfragment : Fragment, View.IOnClickListener
     {
-        private static View view;
-        public static Context context;
+        private View view;
+        public Context context;
         public static FragmentManager fm;
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -22,7 +22,7 @@ namespace Zoonoses
         public override void OnAttach(Context context)
         {
             base.OnAttach(context);
-            Tamilpigindexfragment.context = context;
+            this.context = context;
         }
 
         public override void OnDetach()

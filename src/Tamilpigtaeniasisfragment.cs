@@ -17,7 +17,7 @@ namespace Zoonoses
 
 
 
-        public static View view;
+        public View view;
         public static TabHost tabHost;
         public static Context context;
         public static int activeTab;

@@ -13,7 +13,7 @@ namespace Zoonoses
 {
     public class birdshistoplasmosisfragment : Android.Support.V4.App.Fragment, TabHost.IOnTabChangeListener, ViewPager.IOnPageChangeListener, View.IOnClickListener
     {
-        public static View view;
+        public View view;
         public static TabHost tabHost;
         public static Context context;
         public static int activeTab;

@@ -18,7 +18,7 @@ namespace Zoonoses
     public class birdsindexfragment : Android.Support.V4.App.Fragment, View.IOnClickListener
     {
         private static View view;
-        public static Context context;
+        public Context context;
 
         public static FragmentManager fm;
         public override void OnCreate(Bundle savedInstanceState)
@@ -30,7 +30,7 @@ namespace Zoonoses
         public override void OnAttach(Context context)
         {
             base.OnAttach(context);
-            birdsindexfragment.context = context;
+            this.context = context;
         }
 
         public override void OnDetach()

@@ -8,8 +8,8 @@ namespace Zoonoses
 {
     public class dogindexfragment : Android.Support.V4.App.Fragment, View.IOnClickListener
     {
-        public static Context context;
-        static View view;
+        public Context context;
+        View view;
         public static FragmentManager fm;
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -21,7 +21,7 @@ namespace Zoonoses
         public override void OnAttach(Context context)
         {
             base.OnAttach(context);
-            dogindexfragment.context = context;
+            this.context = context;
 
         }
 

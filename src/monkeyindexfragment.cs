@@ -11,8 +11,8 @@ namespace Zoonoses
 {
     public class monkeyindexfragment : Android.Support.V4.App.Fragment, View.IOnClickListener
     {
-        static View view;
-        public static Context context;
+        View view;
+        public Context context;
         public static Android.Support.V4.App.FragmentManager fm;
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -23,7 +23,7 @@ namespace Zoonoses
         public override void OnAttach(Context context)
         {
             base.OnAttach(context);
-            monkeyindexfragment.context = context;
+            this.context = context;
 
         }
         public override void OnDetach()

@@ -11,8 +11,8 @@ namespace Zoonoses
     public class pigindexfragment : Fragment, View.IOnClickListener
     {
 
-        static View view;
-        public static Context context;
+        View view;
+        public Context context;
 
 
 
@@ -30,7 +30,7 @@ namespace Zoonoses
         {
             base.OnAttach(context);
 
-            pigindexfragment.context = context;
+            this.context = context;
 
         }
 

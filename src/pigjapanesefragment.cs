@@ -23,7 +23,7 @@ namespace Zoonoses
         private int dotscount;
         private ImageView[] dots;
 
-        public static View view;
+        public View view;
         public static TabHost tabHost;
         public static Context context;
 

@@ -18,7 +18,7 @@ namespace Zoonoses
 {
     public class pigtaeniasisfragment : Fragment, TabHost.IOnTabChangeListener, ViewPager.IOnPageChangeListener, View.IOnClickListener
     {
-        public static View view;
+        public View view;
         public static TabHost tabHost;
         public static Context context;
 
